@@ -386,11 +386,12 @@ namespace VUMeter_for_Windows
 
         /// <summary>
         /// A left click anywhere accepts the colour currently in the swatch. The owner reads
-        /// m_Color, which in this path stays the value it had before the dialog opened.
+        /// m_Color, which takes that swatch colour as in SPCurBoxCtl_MouseUp.
         /// </summary>
         private void mouseHook_LeftButtonDown(MouseGlobalHook.MARSHALHOOKSTRUCT mouseStruct)
         {
             mouseHook.Uninstall();
+            m_Color = SpuitColorCtl.BackColor;
             DialogResult = System.Windows.Forms.DialogResult.OK;
             Close();
         }

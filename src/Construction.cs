@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using AGauge = VUMeter_for_Windows.AGaugeDll.AGauge;
+using AGauge = VUMeter_for_Windows.AGauge;
 
 namespace VUMeter_for_Windows
 {
@@ -310,6 +310,7 @@ namespace VUMeter_for_Windows
         private void meterSelectCtl_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             int PanelNo = meterSelectCtl.SelectedIndex;
+            if (PanelNo < 0) return; //項目の入れ替え中
             ArrayToCtl(PanelNo);
 
             SetifSaveButtonEnable();

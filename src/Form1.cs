@@ -196,21 +196,24 @@ namespace VUMeter_for_Windows
 			myFile = myFolder + @"\Pal8000\PanelDesign\Builtin01.png";
 			bitmapX = new Bitmap(Properties.Resources.VUGaugeT500);
 			try{
-				bitmapX.Save(myFile, System.Drawing.Imaging.ImageFormat.Png);				
+				using(System.IO.FileStream fs = System.IO.File.Create(myFile))
+					bitmapX.Save(fs, System.Drawing.Imaging.ImageFormat.Png);
 			}catch{
 				
 			}
 			myFile = myFolder + @"\Pal8000\PanelDesign\Builtin02.png";
 			bitmapX = new Bitmap(Properties.Resources.PKGaugeT500);
 			try{
-				bitmapX.Save(myFile, System.Drawing.Imaging.ImageFormat.Png);				
+				using(System.IO.FileStream fs = System.IO.File.Create(myFile))
+					bitmapX.Save(fs, System.Drawing.Imaging.ImageFormat.Png);
 			}catch{
 				
 			}
 			myFile = myFolder + @"\Pal8000\PanelDesign\Builtin03.png";
 			bitmapX = new Bitmap(Properties.Resources.DNGaugeT500);		
 			try{
-				bitmapX.Save(myFile, System.Drawing.Imaging.ImageFormat.Png);				
+				using(System.IO.FileStream fs = System.IO.File.Create(myFile))
+					bitmapX.Save(fs, System.Drawing.Imaging.ImageFormat.Png);
 			}catch{
 				
 			}
@@ -1486,8 +1489,8 @@ namespace VUMeter_for_Windows
 				RchPEAKDBx100 = cWebClient.RchPeakWEB;
 		
 				ldb = CalcLinearx100ToDecibel(LchPEAKDBx100, m_pkMinRange);
-				LchPEAKDBx100 = CalcPeakDecibel2Lin( ldb );
 				ldb+=dBLevelOffset;
+				LchPEAKDBx100 = CalcPeakDecibel2Lin( ldb );
 				CalcPeakLevel(LchPEAKDBx100, ref LchPEAKDBGaugex100, ref LchHoldCountDB);
 				ldb = CalcLinearx100ToDecibel(RchPEAKDBx100, m_pkMinRange);
 				RchPEAKDBx100 = CalcPeakDecibel2Lin( ldb );
