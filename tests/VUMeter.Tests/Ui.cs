@@ -20,6 +20,7 @@ namespace VUMeter.Tests
 	{
 		public static readonly string DataHome = Path.Combine(Path.GetTempPath(), "vumeter-tests-" + Guid.NewGuid().ToString("N"));
 		static readonly BlockingCollection<Action> queue = new BlockingCollection<Action>();
+		static Exception answerError;
 
 		static Ui()
 		{
@@ -50,9 +51,18 @@ namespace VUMeter.Tests
 				{
 					try { body(); }
 					catch (Exception e) { error = e; }
+					error = answerError ?? error;
+					answerError = null;
 					done.Set();
 				});
-				done.WaitOne();
+				if (!done.WaitOne(60000))
+				{
+					// 応答の無いモーダル画面を閉じて、次のテストへ進める
+					Form[] open = Application.OpenForms.Cast<Form>().Where(f => !(f is Form1) && !(f is Construction)).ToArray();
+					foreach (Form f in open) f.BeginInvoke(new Action(f.Close));
+					done.WaitOne(10000);
+					throw new TimeoutException("stuck on: " + string.Join(", ", open.Select(f => f.GetType().Name + " '" + f.Text + "'")));
+				}
 			}
 			if (error != null) throw new Exception("UI thread: " + error.Message, error);
 		}
@@ -151,6 +161,16 @@ namespace VUMeter.Tests
 			Pump(50);
 		}
 
+		/// <summary>Answers the next file chooser with a path and Open.</summary>
+		public static void AnswerFile(string path)
+		{
+			WhenShown<Form>(f =>
+			{
+				f.Controls.OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+				Raise(f.Controls.OfType<Button>().Single(b => b.Text == "Open"), "OnClick", EventArgs.Empty);
+			});
+		}
+
 		/// <summary>Presses a key on the main window (PageDown, Ctrl+Up ...).</summary>
 		public static void Key(Keys keyData)
 		{
@@ -163,13 +183,20 @@ namespace VUMeter.Tests
 		{
 			System.Windows.Forms.Timer t = new System.Windows.Forms.Timer();
 			t.Interval = 50;
+			Form seen = null;
 			t.Tick += (s, e) =>
 			{
-				T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
-				if (f == null) return;
+				// 表示されてから次の周期で答える (ウィンドウの準備ができてから)
+				T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible && x.IsHandleCreated && !(x is Form1) && !(x is Construction));
+				if (f == null || f != seen)
+				{
+					seen = f;
+					return;
+				}
 				t.Stop();
 				t.Dispose();
-				answer(f);
+				try { answer(f); }
+				catch (Exception ex) { answerError = ex; f.Close(); }
 			};
 			t.Start();
 		}
