@@ -35,11 +35,6 @@ namespace VUMeter_for_Windows
 		private bool m_Busy = false;
 		private List<int[]> m_Samples = new List<int[]>();
 
-		public bool isRunning
-		{
-			get { return m_Timer != null; }
-		}
-
 		public void Start()
 		{
 			if (m_Timer != null)
@@ -110,7 +105,7 @@ namespace VUMeter_for_Windows
 		/// <summary>
 		/// 受信したサンプルを追加し、各レベルを計算する。
 		/// </summary>
-		public void Receive(string text)
+		private void Receive(string text)
 		{
 			foreach (string line in text.Split('\n'))
 			{
