@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using VUMeter_for_Windows;
 using Xunit;
@@ -73,8 +74,22 @@ namespace VUMeter.Tests
 						Ui.Raise(dropper, "OnMouseUp", press);
 					});
 					Ui.Click("Needle1RedZoneColorCtl");
+					Assert.Equal(target.ToArgb(), d.Gauge1RedZoneColor.ToArgb());
+
+					// 押したまま画面のどこかでクリックしても、その色を取る
+					Cursor.Position = new Point(5, 5);
+					Ui.WhenShown<ColorPickDlg>(dlg =>
+					{
+						Ui.Raise(Ui.Find<PictureBox>(dlg, "SPCurStnCtl"), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+						Cursor.Position = new Point(740, 640);
+						Ui.Pump(300);
+						MouseGlobalHook hook = (MouseGlobalHook)typeof(ColorPickDlg).GetField("mouseHook", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dlg);
+						MulticastDelegate click = (MulticastDelegate)typeof(MouseGlobalHook).GetField("LeftButtonDown", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(hook);
+						click.DynamicInvoke(new MouseGlobalHook.MARSHALHOOKSTRUCT { xpos = 740, ypos = 640 });
+					});
+					Ui.Click("Needle2RedZoneColorCtl");
 				}
-				Assert.Equal(target.ToArgb(), d.Gauge1RedZoneColor.ToArgb());
+				Assert.Equal(target.ToArgb(), d.Gauge2RedZoneColor.ToArgb());
 			});
 		}
 	}
