@@ -2164,9 +2164,8 @@ namespace VUMeter_for_Windows
        
         #region Member-Functions
         /// <summary>
-        /// Darkens a colour by lowering one 8-bit channel by 64 in the packed ARGB value. 64 lowers
-        /// blue, 16384 (64 &lt;&lt; 8) lowers green and 4194304 (64 &lt;&lt; 16) lowers red. Alpha
-        /// is kept.
+        /// Darkens a colour by lowering its largest 8-bit channel by 64 (to no less than 0) in the
+        /// packed ARGB value: blue at bit 0, green at bit 8, red at bit 16. Alpha is kept.
         /// </summary>
         private Color CalcDarkColor(Color BaseColor)
         {
@@ -2180,27 +2179,27 @@ namespace VUMeter_for_Windows
                 if (vArgbGrn < vArgbBlu)
                 {
                     // Reached when red < green < blue, so the blue byte is lowered.
-                    vArgb -= 64; //Blue is Max
+                    vArgb -= Math.Min(64, vArgbBlu); //Blue is Max
                 }
                 else
                 {
                     // Red is below green but green is not below blue, so the green byte is
                     // lowered.
-                    vArgb -= 16384;
+                    vArgb -= Math.Min(64, vArgbGrn) << 8;
                 }
                 
             }
             else
             {
-                if (vArgbRed < vArgbGrn)
+                if (vArgbRed < vArgbBlu)
                 {
-                    vArgb -= 16384;
+                    vArgb -= Math.Min(64, vArgbBlu); //Blue is Max
                 }
                 else
                 {
-                    // With red at least green, the red byte is lowered; e.g. (255, 0, 0) becomes
-                    // (191, 0, 0).
-                    vArgb -= 4194304;
+                    // With red at least green and blue, the red byte is lowered; e.g. (255, 0, 0)
+                    // becomes (191, 0, 0).
+                    vArgb -= Math.Min(64, vArgbRed) << 16;
                 }
             }
 
@@ -2226,6 +2225,8 @@ namespace VUMeter_for_Windows
             SizeF mesureSize = graphics.MeasureString("0123456789", this.Font, -1, StringFormat.GenericTypographic);
             // The first 5×5 bitmap only supplies a Graphics for MeasureString. The real bitmap is
             // sized to the measured string, truncated to whole pixels.
+            graphics.Dispose();
+            bitmap.Dispose();
             bitmap = new Bitmap((int)mesureSize.Width, (int)mesureSize.Height);
             graphics = Graphics.FromImage(bitmap);
             graphics.FillRectangle(brushWhite, 0, 0, mesureSize.Width, mesureSize.Height);
@@ -2233,13 +2234,13 @@ namespace VUMeter_for_Windows
 
             fontBoundY1 = 0;
             fontBoundY2 = 0;
-            // Scans from the top; fontBoundY1 becomes the first row holding a pixel that compares
-            // unequal to brushWhite.Color. It stays 0 when no row qualifies.
+            // Scans from the top; fontBoundY1 becomes the first row holding a pixel whose ARGB value
+            // differs from white. It stays 0 when no row qualifies.
             for (i = 0, found = false; ((i < bitmap.Height) && (found == false)); i++)
             {
                 for (j = 0; (j < bitmap.Width) && (found == false); j++)
                 {
-                    if (bitmap.GetPixel(j, i) != brushWhite.Color)
+                    if (bitmap.GetPixel(j, i).ToArgb() != brushWhite.Color.ToArgb())
                     {
                         fontBoundY1 = i;
                         found = true;
@@ -2252,13 +2253,17 @@ namespace VUMeter_for_Windows
             {
                 for (j = 0; (j < bitmap.Width) && (found == false); j++)
                 {
-                    if (bitmap.GetPixel(j, i) != brushWhite.Color)
+                    if (bitmap.GetPixel(j, i).ToArgb() != brushWhite.Color.ToArgb())
                     {
                         fontBoundY2 = i;
                         found = true;
                     }
                 }
             }
+            graphics.Dispose();
+            bitmap.Dispose();
+            brushWhite.Dispose();
+            brushBlack.Dispose();
         }
 
 
@@ -2308,7 +2313,8 @@ namespace VUMeter_for_Windows
                     pTip = new Point((int)(Center.X + iNeedleRadius * Math.Cos(myalpha)),
                         (int)(Center.Y + iNeedleRadius * Math.Sin(myalpha)));
 
-                    pe.Graphics.DrawLine(new Pen(iNeedleColor, iNeedleWidth), pFoot.X, pFoot.Y, pTip.X, pTip.Y);
+                    using (Pen needlePen = new Pen(iNeedleColor, iNeedleWidth))
+                        pe.Graphics.DrawLine(needlePen, pFoot.X, pFoot.Y, pTip.X, pTip.Y);
                     break;
                 case NeedleTypeEnum.Straight2:
                     // Straight2 gets a tail of four needle widths behind the centre instead of an
@@ -2321,9 +2327,11 @@ namespace VUMeter_for_Windows
 
                     // The centre cap is a disc six needle widths across, drawn before the line so
                     // the line passes over it.
-                    pe.Graphics.FillEllipse(new SolidBrush(iNeedleCenterColor), 
-                        Center.X - iNeedleWidth * 3, Center.Y - iNeedleWidth * 3, iNeedleWidth*6, iNeedleWidth*6);
-                    pe.Graphics.DrawLine(new Pen(iNeedleColor, iNeedleWidth), pFoot.X, pFoot.Y, pTip.X, pTip.Y);
+                    using (SolidBrush centerBrush = new SolidBrush(iNeedleCenterColor))
+                        pe.Graphics.FillEllipse(centerBrush, 
+                            Center.X - iNeedleWidth * 3, Center.Y - iNeedleWidth * 3, iNeedleWidth*6, iNeedleWidth*6);
+                    using (Pen needlePen = new Pen(iNeedleColor, iNeedleWidth))
+                        pe.Graphics.DrawLine(needlePen, pFoot.X, pFoot.Y, pTip.X, pTip.Y);
                     break;
                 case NeedleTypeEnum.Spade:
                 case NeedleTypeEnum.Spade2:
@@ -2359,19 +2367,23 @@ namespace VUMeter_for_Windows
 
                     // The 20° wedge starts at angle − 170 and sweeps back to angle − 190, so it
                     // opens toward the centre, straddling the reverse of the needle direction.
-                    pe.Graphics.DrawPie(new Pen(iNeedleColor, arcWidth), 
-                        pBegin.X - arcRadius, pBegin.Y - arcRadius, arcRadius*2, arcRadius*2,
-                        angle - 170, -20);
+                    using (Pen needlePen = new Pen(iNeedleColor, arcWidth))
+                        pe.Graphics.DrawPie(needlePen, 
+                            pBegin.X - arcRadius, pBegin.Y - arcRadius, arcRadius*2, arcRadius*2,
+                            angle - 170, -20);
                     // A 360° pie is a full disc, the round head of the spade.
                     pe.Graphics.FillPie(fillBrush, pHead.X - headInnerRadius, pHead.Y - headInnerRadius, 
                         headInnerRadius*2, headInnerRadius*2, angle - 170, 360);
 
                     if (iNeedleType == NeedleTypeEnum.Spade2)
                     {
-                        pe.Graphics.FillEllipse(new SolidBrush(iNeedleCenterColor), 
-                            Center.X - iNeedleWidth * 3, Center.Y - iNeedleWidth * 3, iNeedleWidth*6, iNeedleWidth*6);
+                        using (SolidBrush centerBrush = new SolidBrush(iNeedleCenterColor))
+                            pe.Graphics.FillEllipse(centerBrush, 
+                                Center.X - iNeedleWidth * 3, Center.Y - iNeedleWidth * 3, iNeedleWidth*6, iNeedleWidth*6);
                     }
-                    pe.Graphics.DrawLine(new Pen(iNeedleColor, iNeedleWidth), pFoot.X, pFoot.Y, pTip.X, pTip.Y);
+                    using (Pen needlePen = new Pen(iNeedleColor, iNeedleWidth))
+                        pe.Graphics.DrawLine(needlePen, pFoot.X, pFoot.Y, pTip.X, pTip.Y);
+                    fillBrush.Dispose();
                     break;
             }
         }
@@ -2571,13 +2583,14 @@ namespace VUMeter_for_Windows
                 // The angle uses hepos (0..100) times sweep over MaxValue − MinValue, so the
                 // decibel marks fill the whole arc only when that range is 100. With the defaults
                 // (range 500, sweep 270), hepos 69 sits just 37.3° past the start.
-                ggr.DrawLine(
-                    new Pen(l_GaugeColor, l7),
-                    this.Center.X,
-                    this.Center.Y,
-                    (float)(this.Center.X+2*l1*Math.Cos((l_BaseArcStart+hepos*m_BaseArcSweep/m_MaxminusMinValue)*2*Math.PI*(1/360.0))),
-                    (float)(this.Center.Y+2*l1*Math.Sin((l_BaseArcStart+hepos*m_BaseArcSweep/m_MaxminusMinValue)*2*Math.PI*(1/360.0)))
-                ); //draw Major
+                using (Pen scalePen = new Pen(l_GaugeColor, l7))
+                    ggr.DrawLine(
+                        scalePen,
+                        this.Center.X,
+                        this.Center.Y,
+                        (float)(this.Center.X+2*l1*Math.Cos((l_BaseArcStart+hepos*m_BaseArcSweep/m_MaxminusMinValue)*2*Math.PI*(1/360.0))),
+                        (float)(this.Center.Y+2*l1*Math.Sin((l_BaseArcStart+hepos*m_BaseArcSweep/m_MaxminusMinValue)*2*Math.PI*(1/360.0)))
+                    ); //draw Major
                 
                 gp.Reset();
                 gp.AddEllipse(new Rectangle(
@@ -2592,23 +2605,25 @@ namespace VUMeter_for_Windows
                 ggr.SetClip(ClientRectangle);
 
                 #region DrawArc
-                ggr.DrawArc(
-                    new Pen(l_GaugeColor,1),
-                    new Rectangle(
-                        this.m_Center.X-l5, this.m_Center.Y-l5, 2*l5, 2*l5),
-                    l_BaseArcStart,
-                    m_BaseArcSweep
-                ); //Draw Mydistanse line.
+                using (Pen scalePen = new Pen(l_GaugeColor,1))
+                    ggr.DrawArc(
+                        scalePen,
+                        new Rectangle(
+                            this.m_Center.X-l5, this.m_Center.Y-l5, 2*l5, 2*l5),
+                        l_BaseArcStart,
+                        m_BaseArcSweep
+                    ); //Draw Mydistanse line.
 
 				//Draw RedZone Link
 
-                ggr.DrawArc(
-                    new Pen(l_RedZoneColor,1),
-                    new Rectangle(
-                        this.m_Center.X-l5, this.m_Center.Y-l5, 2*l5, 2*l5),
-                    l_redZoneStartAngle,
-                    l_redZoneSweepAngle
-                ); //Draw Mydistanse line.
+                using (Pen scalePen = new Pen(l_RedZoneColor,1))
+                    ggr.DrawArc(
+                        scalePen,
+                        new Rectangle(
+                            this.m_Center.X-l5, this.m_Center.Y-l5, 2*l5, 2*l5),
+                        l_redZoneStartAngle,
+                        l_redZoneSweepAngle
+                    ); //Draw Mydistanse line.
                 #endregion
 
                 gp.Reverse();
@@ -2649,8 +2664,9 @@ namespace VUMeter_for_Windows
                 // -Width/2 centres the label horizontally on its point. The Y offset centres the
                 // band from fontBoundY1 to fontBoundY2, as measured by FindFontBounds, rather than
                 // the full line height.
-                ggr.DrawString(number, MygaugeFont, new SolidBrush(vInUseColor),
-                                    -stringSize.Width/2, -fontBoundY1 - (fontBoundY2 - fontBoundY1 - 0) / 2, StringFormat.GenericTypographic);
+                using (SolidBrush textBrush = new SolidBrush(vInUseColor))
+                    ggr.DrawString(number, MygaugeFont, textBrush,
+                                        -stringSize.Width/2, -fontBoundY1 - (fontBoundY2 - fontBoundY1 - 0) / 2, StringFormat.GenericTypographic);
                             
             }
             MygaugeFont.Dispose();
@@ -2747,11 +2763,12 @@ namespace VUMeter_for_Windows
                 if (vDisptbl[i] > -1)
                     vInUseColor = l_RedZoneColor;
 
-                    ggr.DrawString(number, MygaugeFont,
-                                        new SolidBrush(vInUseColor),
-                                        -stringSize.Width / 2,
-                                        -fontBoundY1 - (fontBoundY2 - fontBoundY1 - 0) / 2,
-                                    StringFormat.GenericTypographic);
+                    using (SolidBrush textBrush = new SolidBrush(vInUseColor))
+                        ggr.DrawString(number, MygaugeFont,
+                                            textBrush,
+                                            -stringSize.Width / 2,
+                                            -fontBoundY1 - (fontBoundY2 - fontBoundY1 - 0) / 2,
+                                        StringFormat.GenericTypographic);
             }
             MygaugeFont.Dispose();
         }
@@ -2823,15 +2840,16 @@ namespace VUMeter_for_Windows
                 ggr.SetClip(gp);
 
                 //Draw Major line
-                ggr.DrawLine(
-                    new Pen(l_GaugeColor, loopl),
-                    this.Center.X,
-                    this.Center.Y,
-                    (float)(this.Center.X + 2 * l1 * Math.Cos((l_BaseArcStart + hepos * m_BaseArcSweep / m_MaxminusMinValue) 
-                   * 2 * Math.PI * (1 / 360.0))),
-                    (float)(this.Center.Y + 2 * l1 * Math.Sin((l_BaseArcStart + hepos * m_BaseArcSweep / m_MaxminusMinValue )
-                   * 2 * Math.PI * (1 / 360.0)))
-                );
+                using (Pen scalePen = new Pen(l_GaugeColor, loopl))
+                    ggr.DrawLine(
+                        scalePen,
+                        this.Center.X,
+                        this.Center.Y,
+                        (float)(this.Center.X + 2 * l1 * Math.Cos((l_BaseArcStart + hepos * m_BaseArcSweep / m_MaxminusMinValue) 
+                       * 2 * Math.PI * (1 / 360.0))),
+                        (float)(this.Center.Y + 2 * l1 * Math.Sin((l_BaseArcStart + hepos * m_BaseArcSweep / m_MaxminusMinValue )
+                       * 2 * Math.PI * (1 / 360.0)))
+                    );
                 gp.Reset();
                 gp.AddEllipse(new Rectangle(
                     this.m_Center.X-l2, this.m_Center.Y-l2, 2*l2, 2*l2));
@@ -2861,17 +2879,18 @@ namespace VUMeter_for_Windows
                             ggr.SetClip(gp);
 
                             //Draw scalelinesInter
-                            ggr.DrawLine(
-                                new Pen(l_GaugeColor,loopc),
-                                this.Center.X,
-                                this.Center.Y,
-                                (float)(this.Center.X+2*l5*Math.Cos((l_BaseArcStart+hepos*m_BaseArcSweep/m_MaxminusMinValue+i*m_BaseArcSweep/(
-                                        m_MaxminusMinValue/m_ScaleLinesMajorStepValue*(m_ScaleLinesMinorNumOf+1))
-                                        )*2*Math.PI*(1/360.0))),
-                                (float)(this.Center.Y+2*l5*Math.Sin((l_BaseArcStart+hepos*m_BaseArcSweep/m_MaxminusMinValue+i*m_BaseArcSweep/(
-                                        m_MaxminusMinValue/m_ScaleLinesMajorStepValue*(m_ScaleLinesMinorNumOf+1))
-                                        )*2*Math.PI*(1/360.0)))
-                            );
+                            using (Pen scalePen = new Pen(l_GaugeColor,loopc))
+                                ggr.DrawLine(
+                                    scalePen,
+                                    this.Center.X,
+                                    this.Center.Y,
+                                    (float)(this.Center.X+2*l5*Math.Cos((l_BaseArcStart+hepos*m_BaseArcSweep/m_MaxminusMinValue+i*m_BaseArcSweep/(
+                                            m_MaxminusMinValue/m_ScaleLinesMajorStepValue*(m_ScaleLinesMinorNumOf+1))
+                                            )*2*Math.PI*(1/360.0))),
+                                    (float)(this.Center.Y+2*l5*Math.Sin((l_BaseArcStart+hepos*m_BaseArcSweep/m_MaxminusMinValue+i*m_BaseArcSweep/(
+                                            m_MaxminusMinValue/m_ScaleLinesMajorStepValue*(m_ScaleLinesMinorNumOf+1))
+                                            )*2*Math.PI*(1/360.0)))
+                                );
                             gp.Reset();
                             gp.AddEllipse(new Rectangle(
                                 this.m_Center.X-l2, this.m_Center.Y-l2, 2*l2, 2*l2));
@@ -2884,17 +2903,18 @@ namespace VUMeter_for_Windows
                         else
                         {
                             //Draw scalelinesMinor
-                            ggr.DrawLine(
-                                new Pen(l_GaugeColor, l8),
-                                this.Center.X,
-                                this.Center.Y,
-                                (float)(this.Center.X+2*l2*Math.Cos((l_BaseArcStart+hepos*m_BaseArcSweep/m_MaxminusMinValue+i*m_BaseArcSweep/(
-                                        m_MaxminusMinValue/m_ScaleLinesMajorStepValue*(m_ScaleLinesMinorNumOf+1))
-                                        )*2*Math.PI*(1/360.0))),
-                                (float)(this.Center.Y+2*l2*Math.Sin((l_BaseArcStart+hepos*m_BaseArcSweep/m_MaxminusMinValue+i*m_BaseArcSweep/(
-                                        m_MaxminusMinValue/m_ScaleLinesMajorStepValue*(m_ScaleLinesMinorNumOf+1))
-                                        )*2*Math.PI*(1/360.0)))
-                            );
+                            using (Pen scalePen = new Pen(l_GaugeColor, l8))
+                                ggr.DrawLine(
+                                    scalePen,
+                                    this.Center.X,
+                                    this.Center.Y,
+                                    (float)(this.Center.X+2*l2*Math.Cos((l_BaseArcStart+hepos*m_BaseArcSweep/m_MaxminusMinValue+i*m_BaseArcSweep/(
+                                            m_MaxminusMinValue/m_ScaleLinesMajorStepValue*(m_ScaleLinesMinorNumOf+1))
+                                            )*2*Math.PI*(1/360.0))),
+                                    (float)(this.Center.Y+2*l2*Math.Sin((l_BaseArcStart+hepos*m_BaseArcSweep/m_MaxminusMinValue+i*m_BaseArcSweep/(
+                                            m_MaxminusMinValue/m_ScaleLinesMajorStepValue*(m_ScaleLinesMinorNumOf+1))
+                                            )*2*Math.PI*(1/360.0)))
+                                );
                         }
                     }
                 }
@@ -2905,23 +2925,25 @@ namespace VUMeter_for_Windows
                 ggr.SetClip(ClientRectangle);
 
                 #region DrawArc
-                ggr.DrawArc(
-                    new Pen(l_GaugeColor,1),
-                    new Rectangle(
-                        this.m_Center.X-l7, this.m_Center.Y-l7, 2*l7, 2*l7),
-                    l_BaseArcStart,
-                    m_BaseArcSweep
-                ); //Draw Mydistanse line.
+                using (Pen scalePen = new Pen(l_GaugeColor,1))
+                    ggr.DrawArc(
+                        scalePen,
+                        new Rectangle(
+                            this.m_Center.X-l7, this.m_Center.Y-l7, 2*l7, 2*l7),
+                        l_BaseArcStart,
+                        m_BaseArcSweep
+                    ); //Draw Mydistanse line.
 
 				//Draw RedZone Link
 
-                ggr.DrawArc(
-                    new Pen(l_RedZoneColor,1),
-                    new Rectangle(
-                        this.m_Center.X-l7, this.m_Center.Y-l7, 2*l7, 2*l7),
-                    l_redZoneStartAngle,
-                    l_redZoneSweepAngle
-                ); //Draw Mydistanse line.
+                using (Pen scalePen = new Pen(l_RedZoneColor,1))
+                    ggr.DrawArc(
+                        scalePen,
+                        new Rectangle(
+                            this.m_Center.X-l7, this.m_Center.Y-l7, 2*l7, 2*l7),
+                        l_redZoneStartAngle,
+                        l_redZoneSweepAngle
+                    ); //Draw Mydistanse line.
                 #endregion
 
                 gp.Reverse();
@@ -2954,11 +2976,12 @@ namespace VUMeter_for_Windows
             	if(num >= l_RedZoneStart && l_RedZoneStart < 100)
                 	vInUseColor = l_RedZoneColor;
                                  
-                    ggr.DrawString(number, MygaugeFont,
-                                        new SolidBrush(vInUseColor),
-                                        -stringSize.Width / 2,
-                                        -fontBoundY1 - (fontBoundY2 - fontBoundY1 + 1) / 2,
-                                    StringFormat.GenericTypographic);
+                    using (SolidBrush textBrush = new SolidBrush(vInUseColor))
+                        ggr.DrawString(number, MygaugeFont,
+                                            textBrush,
+                                            -stringSize.Width / 2,
+                                            -fontBoundY1 - (fontBoundY2 - fontBoundY1 + 1) / 2,
+                                        StringFormat.GenericTypographic);
                             
                         // The step is always positive (see ScaleLinesMajorStepValue), so the loop
                         // ends. Floating-point accumulation decides whether the last tick exactly
@@ -2967,6 +2990,7 @@ namespace VUMeter_for_Windows
                     
 
             }
+            MygaugeFont.Dispose();
         }
 
 
@@ -3010,12 +3034,13 @@ namespace VUMeter_for_Windows
 
             // The fill uses the outer radius only; the clip removes the part inside innerRadius.
             // With both radii at their default 0 nothing visible is drawn.
-            ggr.FillPie(new SolidBrush(clr),
-                             new Rectangle(
-                this.m_Center.X-outerRadius, this.m_Center.Y-outerRadius, 2*outerRadius, 2*outerRadius),
-                StartAngle + 0,
-                SweepAngle - 0
-                );
+            using (SolidBrush zoneBrush = new SolidBrush(clr))
+                ggr.FillPie(zoneBrush,
+                                 new Rectangle(
+                    this.m_Center.X-outerRadius, this.m_Center.Y-outerRadius, 2*outerRadius, 2*outerRadius),
+                    StartAngle + 0,
+                    SweepAngle - 0
+                    );
 
   
             // Resetting transform and clip here keeps later scale and text drawing from being
@@ -3225,11 +3250,10 @@ namespace VUMeter_for_Windows
             {
                 if (drawGaugeBackground)
                 {
-                    // The flag is cleared before the rebuild starts, so a rebuild that throws is
-                    // not retried on later paints. Only a setter, OnResize or StrobeBGnd sets it
-                    // true again.
-                    drawGaugeBackground = false;
+                    // The flag is cleared only once the rebuild is done, so a rebuild that throws
+                    // is tried again on the next paint.
                     FindFontBounds();
+                    if (gaugeBitmap != null) gaugeBitmap.Dispose();
                     gaugeBitmap = new Bitmap(this.Width, this.Height, pe.Graphics);
                     Graphics ggr = System.Drawing.Graphics.FromImage(gaugeBitmap);
                     if (this.BackgroundImage != null)
@@ -3256,13 +3280,13 @@ namespace VUMeter_for_Windows
                                 }
                                 break;
                             case ImageLayout.Zoom:
-                                if ((float)(BackgroundImage.Width / Width) < (float)(BackgroundImage.Height / Height))
+                                if ((float)BackgroundImage.Width / Width < (float)BackgroundImage.Height / Height)
                                 {
-                                    ggr.DrawImage(BackgroundImage, 0, 0, Height, Height);
+                                    ggr.DrawImage(BackgroundImage, 0, 0, (float)BackgroundImage.Width * Height / BackgroundImage.Height, Height);
                                 }
                                 else
                                 {
-                                    ggr.DrawImage(BackgroundImage, 0, 0, Width, Width);
+                                    ggr.DrawImage(BackgroundImage, 0, 0, Width, (float)BackgroundImage.Height * Width / BackgroundImage.Width);
                                 }
                                 break;
                         }
@@ -3277,6 +3301,8 @@ namespace VUMeter_for_Windows
                     {
                         DrawGauge(ggr, vBaseArcStart);
                     }
+                    ggr.Dispose();
+                    drawGaugeBackground = false;
                 }
 
                 // The cached background is copied each paint. Only the lamp and needles are drawn
@@ -3295,7 +3321,7 @@ namespace VUMeter_for_Windows
 
                 // This block is an ordinary scope after the empty catch, not part of the try. The
                 // lamp and needles are therefore drawn on every paint, even when building the
-                // background threw, and any such exception is swallowed without trace.
+                // background threw; the background is then built again on the next paint.
                 if (this.LEDUse)
                 {
                     // LEDType 0 draws a circle; any other value draws a rectangle.
@@ -3374,21 +3400,23 @@ namespace VUMeter_for_Windows
                                     // 16. It is only drawn for Straight and Spade, the types
                                     // without a centre cap.
                                     float myalpha = (float)((this.Needle1OmitRate+0.5) / 100);
-                                    pe.Graphics.DrawArc(new Pen(myNeedleColor, m_ScaleRate*2),
-                                        new Rectangle(Center.X - (int)(this.Needle1Radius*myalpha), Center.Y - (int)(this.Needle1Radius*myalpha),
-                                        2 * (int)(this.Needle1Radius * myalpha), 2 * (int)(this.Needle1Radius * myalpha)),
-                                        startAngle, m_BaseArcSweep
-                                        );
+                                    using (Pen needlePen = new Pen(myNeedleColor, m_ScaleRate*2))
+                                        pe.Graphics.DrawArc(needlePen,
+                                            new Rectangle(Center.X - (int)(this.Needle1Radius*myalpha), Center.Y - (int)(this.Needle1Radius*myalpha),
+                                            2 * (int)(this.Needle1Radius * myalpha), 2 * (int)(this.Needle1Radius * myalpha)),
+                                            startAngle, m_BaseArcSweep
+                                            );
                                 }
                                 
                             }
                             // A solid arc at Needle1Radius traces where the needle tip travels.
                             // Its pen width is twice ScaleRate (40 by default).
-                            pe.Graphics.DrawArc(new Pen(myNeedleColor, m_ScaleRate*2),
-                                new Rectangle(Center.X - Needle1Radius, Center.Y - Needle1Radius,
-                                2 * Needle1Radius, 2 * Needle1Radius),
-                                startAngle, m_BaseArcSweep
-                            );
+                            using (Pen needlePen = new Pen(myNeedleColor, m_ScaleRate*2))
+                                pe.Graphics.DrawArc(needlePen,
+                                    new Rectangle(Center.X - Needle1Radius, Center.Y - Needle1Radius,
+                                    2 * Needle1Radius, 2 * Needle1Radius),
+                                    startAngle, m_BaseArcSweep
+                                );
                         }
 
                         if (Needle2Use)
@@ -3402,18 +3430,20 @@ namespace VUMeter_for_Windows
                                 {
                                     if (this.Needle2OmitRate > 2 && this.Needle2Radius > 1)
                                     {
-                                        pe.Graphics.DrawArc(new Pen(myNeedle2Color, m_ScaleRate * 2),
-                                       new Rectangle(Center.X - (int)(this.Needle2Radius * myalpha2), Center.Y - (int)(this.Needle2Radius * myalpha2),
-                                        2 * (int)(this.Needle2Radius * myalpha2), 2 * (int)(this.Needle2Radius * myalpha2)),
-                                        i, 3
-                                        );
+                                        using (Pen needlePen = new Pen(myNeedle2Color, m_ScaleRate * 2))
+                                            pe.Graphics.DrawArc(needlePen,
+                                           new Rectangle(Center.X - (int)(this.Needle2Radius * myalpha2), Center.Y - (int)(this.Needle2Radius * myalpha2),
+                                            2 * (int)(this.Needle2Radius * myalpha2), 2 * (int)(this.Needle2Radius * myalpha2)),
+                                            i, 3
+                                            );
                                     }
                                 }
-                                pe.Graphics.DrawArc(new Pen(myNeedle2Color, m_ScaleRate * 2),
-                                   new Rectangle(Center.X - Needle2Radius, Center.Y - Needle2Radius,
-                                   2 * Needle2Radius, 2 * Needle2Radius),
-                                   i, 3
-                               );
+                                using (Pen needlePen = new Pen(myNeedle2Color, m_ScaleRate * 2))
+                                    pe.Graphics.DrawArc(needlePen,
+                                       new Rectangle(Center.X - Needle2Radius, Center.Y - Needle2Radius,
+                                       2 * Needle2Radius, 2 * Needle2Radius),
+                                       i, 3
+                                   );
                             }
                         }                  
  
@@ -3428,6 +3458,7 @@ namespace VUMeter_for_Windows
         {
             // The cached bitmap is sized to the control, so any resize forces a rebuild.
             this.drawGaugeBackground = true;
+            base.OnResize(e);
             this.Refresh();
         }
 

@@ -84,7 +84,8 @@ namespace VUMeter_for_Windows
                 iRvsClr |= 0xFF;
             else
                 iRvsClr &= 0xFFFF00;
-            return Color.FromArgb(iRvsClr);
+            // Opaque, so that text drawn in it shows.
+            return Color.FromArgb(255, Color.FromArgb(iRvsClr));
         }
 
         /// <summary>
@@ -154,12 +155,11 @@ namespace VUMeter_for_Windows
                     };
                     break;
                 // Center presets go through the same shift as CalcNeedleCenterColor, so they
-                // already differ from the needle presets. The current colour in the first slot is
-                // shifted too.
+                // already differ from the needle presets. The first slot keeps the current colour.
                 case ColorPickItemEnum.CENTER1:
                 case ColorPickItemEnum.CENTER2:
                     colorDlgCtl.CustomColors = new int[] {
-                        ColorTranslator.ToWin32(CalcNeedleCenterColor(currentColor)),
+                        ColorTranslator.ToWin32(currentColor),
                         ColorTranslator.ToWin32(CalcNeedleCenterColor(Color.Snow)),
                         ColorTranslator.ToWin32(CalcNeedleCenterColor(Color.AliceBlue)),
                         ColorTranslator.ToWin32(CalcNeedleCenterColor(Color.LightCyan)),
@@ -191,7 +191,6 @@ namespace VUMeter_for_Windows
                         ColorTranslator.ToWin32(Color.Maroon),
                         ColorTranslator.ToWin32(Color.GreenYellow),
                         ColorTranslator.ToWin32(Color.DarkGreen),
-                        ColorTranslator.ToWin32(Color.Crimson),
                         ColorTranslator.ToWin32(Color.Firebrick),
                         ColorTranslator.ToWin32(Color.SlateGray),
                         ColorTranslator.ToWin32(Color.DodgerBlue),
@@ -299,9 +298,12 @@ namespace VUMeter_for_Windows
             txtOriginalColorCtl.Visible = false;
             txtOriginalColorCtl.BackColor = m_Color;
             OriginalColorCtl.BackColor = m_Color;
+            // The sampled swatch starts at the current colour, so a dropper click with no move
+            // keeps it.
+            SpuitColorCtl.BackColor = m_Color;
             // Each swatch's text colour comes from RvsColor, so the label contrasts with its
             // background.
-            OriginalColorCtl.ForeColor = RvsColor(m_Color);
+            txtOriginalColorCtl.ForeColor = RvsColor(m_Color);
             btnSelNeedle1Ctl.BackColor = m_Needle1Color;
             btnSelCenter1Ctl.BackColor = m_Center1Color;
             btnSelGauge1Ctl.BackColor = m_Gauge1Color;
@@ -465,7 +467,7 @@ namespace VUMeter_for_Windows
 
             System.Windows.Forms.Cursor.Current = Cursors.Default;
             // Takes the pixel last sampled by mouseHook_MouseMove. If no move occurred, this is
-            // the swatch's default BackColor.
+            // the current colour that ColorPickDlg_Shown put in the swatch.
             m_Color = SpuitColorCtl.BackColor;
             DialogResult = System.Windows.Forms.DialogResult.OK;
             Close();
@@ -584,6 +586,11 @@ namespace VUMeter_for_Windows
                 if (components != null)
                 {
                     components.Dispose();
+                }
+                // スポイトのドラッグで読み込んだカーソル (SPCurBoxCtl_MouseDown)
+                if (this.Cursor != Cursors.Default)
+                {
+                    this.Cursor.Dispose();
                 }
             }
             base.Dispose(disposing);

@@ -171,7 +171,7 @@ namespace VUMeter_for_Windows
         private int GetSymmetryAngle(int angle)
         {
             int temp = angle + 180;
-            temp %= DEF_ServerDelayMax;
+            temp %= 360;
             return temp;
         }
         /// <summary>
@@ -487,8 +487,8 @@ namespace VUMeter_for_Windows
 
                     try
                     {
-                        // Bmp holds the file open until it is disposed; the copies made below do
-                        // not.
+                        // Bmp holds the file open until it is disposed after the copies below; the
+                        // copies do not.
                         Bitmap Bmp = new Bitmap(defaultPanelPath);
                         int rWidth = (int)Bmp.Width;
                         int rHeight = (int)Bmp.Height;
@@ -496,7 +496,9 @@ namespace VUMeter_for_Windows
 
                         currentBitmapPanel = new Bitmap(Bmp, rWidth, rHeight);
 
+                        if (panelBmpCtl.BackgroundImage != null) panelBmpCtl.BackgroundImage.Dispose();
                         panelBmpCtl.BackgroundImage = new Bitmap(Bmp, (int)rWidth, (int)rHeight);
+                        Bmp.Dispose();
                         ImageShrinkRate = CalcImageShrinkRate((int)rWidth, (int)rHeight, curDat.PanelType);
                         SizePanelX = (int)(0.5 + rWidth * ImageShrinkRate);
                         SizePanelY = (int)(0.5 + rHeight * ImageShrinkRate);

@@ -48,7 +48,7 @@ namespace VUMeter_for_Windows
 				int debDir = srcFn.IndexOf(@"\Pal8000\PanelDesign\");
 				if (-1 != debDir)
 				{
-					fileName = Mid(srcFn, debDir + DEF_RptBtnPeakUp);
+					fileName = Mid(srcFn, debDir + @"\Pal8000\PanelDesign\".Length + 1);
 				}
 				
 				//実運用想定
@@ -91,12 +91,12 @@ namespace VUMeter_for_Windows
 				XmlSerializer serializer = new XmlSerializer(typeof(ConstData));
 
 				// 書き込むファイルを開く（UTF-8 テキスト形式で書き込むためにここでFileModeを指定）
-				FileStream stream = new FileStream(srcFn, FileMode.Create);
-
-				// XMLファイルを作成してシリアル化したデータを保存する
-				serializer.Serialize(stream, curDat);
-    			// 作成したファイルを閉じる
-				stream.Close();
+				// 作成したファイルは失敗しても閉じる
+				using (FileStream stream = new FileStream(srcFn, FileMode.Create))
+				{
+					// XMLファイルを作成してシリアル化したデータを保存する
+					serializer.Serialize(stream, curDat);
+				}
 				MessageOut(1, "Write Over", 100);
 			}
 			catch (IOException e)

@@ -143,8 +143,7 @@ namespace VUMeter_for_Windows
 		private const int DEF_ServerURL = 1124;
 		private const int DEF_ServerDelay = 1125;
 		private const int DEF_WebSampleCount = 1126;
-		private const int DEF_Needle2ColorCtl = 1024;	// サーバーポートの下限も兼ねる
-		private const int DEF_ServerDelayMax = 360;		// 角度の法も兼ねる
+		private const int DEF_Needle2ColorCtl = 1024;
 
 		// 矢印ボタンの自動リピート種別
 		private const int DEF_RptBtnNeedleDown = 11;
@@ -152,7 +151,7 @@ namespace VUMeter_for_Windows
 		private const int DEF_RptBtnNeedleLeft = 13;
 		private const int DEF_RptBtnNeedleRight = 14;
 		private const int DEF_RptBtnPeakDown = 21;
-		private const int DEF_RptBtnPeakUp = 22;		// @"\Pal8000\PanelDesign\" の長さ + 1 も兼ねる
+		private const int DEF_RptBtnPeakUp = 22;
 		private const int DEF_RptBtnPeakLeft = 23;
 		private const int DEF_RptBtnPeakRight = 24;
 		private const int DEF_RptBtnNeedleRchDown = 31;
@@ -589,7 +588,7 @@ namespace VUMeter_for_Windows
 				curDat.dBLevelOffset = offset;
 				isModified = true;
 			}
-			curDat.ScaleNumbersAngle = RangeChk(curDat.ScaleNumbersAngle, 0, DEF_ServerDelayMax, ref isModified);
+			curDat.ScaleNumbersAngle = RangeChk(curDat.ScaleNumbersAngle, 0, 360, ref isModified);
 			curDat.LevelTextSign = (AGauge.LevelTextSignEnum)RangeChk((int)curDat.LevelTextSign, 0, cBoxTextFlagCtl.Items.Count - 1, ref isModified);
 			curDat.PanelType = (PanelTypeEnum)RangeChk((int)curDat.PanelType, 0, cBoxPanelTypeCtl.Items.Count - 1, ref isModified);
 			curDat.SignalSelect = (SignalSelectEnum)RangeChk((int)curDat.SignalSelect, 0, cBoxSignalSrcCtl.Items.Count - 1, ref isModified);
@@ -807,6 +806,7 @@ namespace VUMeter_for_Windows
 				curDat.BitmapPanel = Bmp;
 				curDat.PanelFilePath = imgFileNamePath;
 				currentBitmapPanel = Bmp;
+				if (panelBmpCtl.BackgroundImage != null) panelBmpCtl.BackgroundImage.Dispose();
 				panelBmpCtl.BackgroundImage = new Bitmap(Bmp);
 				ImageShrinkRate = CalcImageShrinkRate(Bmp.Width, Bmp.Height, curDat.PanelType);
 				SizePanelX = (int)(0.5 + Bmp.Width * ImageShrinkRate);

@@ -67,6 +67,7 @@ namespace VUMeter_for_Windows
             SetCtlIfBuiltinPanelNotUse(isSetDefImageFile);
             SetCtlIfDrawGaugeNotUse(xcurDat.GaugeinUse);
             //メーターパネル
+            if (panelBmpCtl.BackgroundImage != null) panelBmpCtl.BackgroundImage.Dispose();
             panelBmpCtl.BackgroundImage = new Bitmap(currentBitmapPanel, (int)currentBitmapPanel.Width, (int)currentBitmapPanel.Height);
             // SizePanelX and SizePanelY are rounded half-up. With a rate of 0.5 and a width of
             // 501, they come to (int)(0.5 + 250.5) = 251.
@@ -268,11 +269,12 @@ namespace VUMeter_for_Windows
                 xcurDat.sampleCount = DEF_ResponseTimeDefault;
                 ResponseTime4Timer = DEF_RptBtnNeedleRight;
             }
-            // Point is a struct, so reading location does not throw for a default (0,0) value.
-            // This catch fires only if the property getter itself throws.
+            // A (0,0) location means that none was stored, so it goes to the catch and takes the
+            // default.
             try
             {
                 Point pnt = xcurDat.location;
+                if (pnt.IsEmpty) throw new ArgumentOutOfRangeException("location");
             }
             catch
             {

@@ -343,10 +343,10 @@ namespace VUMeter_for_Windows
 			int tmp_indx = meterSelectCtl.SelectedIndex;
 			ConstData cdata = (ConstData)AryLst.ClassList[tmp_indx];
 			int tmpval = (int)ScaleNumbersAngleCtl.Value;
-			if( tmpval > DEF_ServerDelayMax )
+			if( tmpval > 360 )
 				ScaleNumbersAngleCtl.Value = (tmpval = 0);
 			else if( tmpval < 0 )
-				ScaleNumbersAngleCtl.Value = (tmpval = DEF_ServerDelayMax);
+				ScaleNumbersAngleCtl.Value = (tmpval = 360);
 			cdata.ScaleNumbersAngle = (int)ScaleNumbersAngleCtl.Value;
 			procStrove(DEF_FontAngleCtl, true);
 		}
@@ -429,7 +429,7 @@ namespace VUMeter_for_Windows
 				if( uri.Scheme != "http" ){
 					return false;
 				}
-				if( uri.Port < DEF_Needle2ColorCtl ){
+				if( uri.Port < 1024 ){
 					return false;
 				}
 			}catch{

@@ -201,6 +201,7 @@ namespace VUMeter_for_Windows
 			}catch{
 				
 			}
+			bitmapX.Dispose();
 			myFile = myFolder + @"\Pal8000\PanelDesign\Builtin02.png";
 			bitmapX = new Bitmap(Properties.Resources.PKGaugeT500);
 			try{
@@ -209,6 +210,7 @@ namespace VUMeter_for_Windows
 			}catch{
 				
 			}
+			bitmapX.Dispose();
 			myFile = myFolder + @"\Pal8000\PanelDesign\Builtin03.png";
 			bitmapX = new Bitmap(Properties.Resources.DNGaugeT500);		
 			try{
@@ -234,7 +236,6 @@ namespace VUMeter_for_Windows
 			}
 			this.Font =  SystemFonts.IconTitleFont;
 			Microsoft.Win32.SystemEvents.UserPreferenceChanged += SystemEvents_UserPreferenceChanged;
-			FormClosing += Form1_FormClosing;
 			MMDeviceEnumerator DevEnum = new MMDeviceEnumerator();
 			device = DevEnum.GetDefaultAudioEndpoint(EDataFlow.eRender, ERole.eMultimedia);
 			
@@ -659,6 +660,7 @@ namespace VUMeter_for_Windows
 				int MyScaleNeedle2ScaleLinesInterOuterRadius = GetScaleVal(baseR2);
 				int MyNeedle2ScaleLinesInterWidth=GetScaleVal(1);
 
+				Font[] oldFonts = { gaugeLch.Font, gaugeRch.Font };
 				gaugeLch.Font=new Font(curDat.GaugeFont.Name, gaugefontsize_x, curDat.GaugeFont.Style);
 				
 				if( isNeedle1Outer(curDat.Needle1Radius, curDat.Needle2Radius) ){
@@ -695,12 +697,16 @@ namespace VUMeter_for_Windows
 				gaugeLch.Needle2ScaleLinesInterWidth = MyNeedle2ScaleLinesInterWidth;
 				gaugeLch.Needle2ScaleLinesMajorInnerRadius = MyScaleNeedle2ScaleLinesMajorInnerRadius;
 				gaugeLch.Needle2ScaleLinesMajorOuterRadius = MyScaleNeedle2ScaleLinesMajorOuterRadius;
+				gaugeLch.Needle2ScaleLinesMajorWidth = MyNeedle1ScaleLinesMajorWidth;
 				gaugeLch.Needle2ScaleLinesMinorInnerRadius = MyScaleNeedle2ScaleLinesMinorInnerRadius;
 				gaugeLch.Needle2ScaleLinesMinorOuterRadius = MyScaleNeedle2ScaleLinesMinorOuterRadius;
+				gaugeLch.Needle2ScaleLinesMinorWidth = MyNeedle2ScaleLinesMinorWidth;
 				gaugeLch.Needle1ScaleNumbersRadius=pLchVUScaleNumbersRadius;
 				gaugeLch.Needle2ScaleNumbersRadius=pRchVUScaleNumbersRadius;
 
 				gaugeRch.Font=new Font(curDat.GaugeFont.Name, gaugefontsize_x, curDat.GaugeFont.Style);
+				// An equal font leaves the old object set, so only fonts out of use are released.
+				foreach(Font oldFont in oldFonts) if(oldFont != gaugeLch.Font && oldFont != gaugeRch.Font) oldFont.Dispose();
 
 				gaugeRch.Needle1ScaleLinesInterInnerRadius = MyScaleNeedle1ScaleLinesInterInnerRadius;
 				gaugeRch.Needle1ScaleLinesInterOuterRadius = MyScaleNeedle1ScaleLinesInterOuterRadius;
@@ -901,7 +907,7 @@ namespace VUMeter_for_Windows
 
 			switch(mypRchActTopImageType){
 				case CaseSideEnum.LEFT:
-					pRchActImageWidth = CutMinusValue2int((myScaleWidthRch - curDat.Center_xRchOfs) * curDat.panelCaseRatef + 0.5);
+					pRchActImageWidth = CutMinusValue2int((myScaleWidthRch - myRchOffsetX) * curDat.panelCaseRatef + 0.5);
 					
 					pRchActImageHeight = myScaleHeightRch;
 					
@@ -911,7 +917,7 @@ namespace VUMeter_for_Windows
 					
 					break;
 				case CaseSideEnum.RIGHT:
-					pRchActImageWidth = CutMinusValue2int((myScaleWidthRch - curDat.Center_xRchOfs) * curDat.panelCaseRatef + 0.5);
+					pRchActImageWidth = CutMinusValue2int((myScaleWidthRch - myRchOffsetX) * curDat.panelCaseRatef + 0.5);
 
 					pRchActImageHeight = myScaleHeightRch;
 					
@@ -923,7 +929,7 @@ namespace VUMeter_for_Windows
 				case CaseSideEnum.TOP:
 					pRchActImageWidth = myScaleWidthRch;
 
-					pRchActImageHeight = CutMinusValue2int((myScaleHeightRch - curDat.Center_yRchOfs) * curDat.panelCaseRatef + 0.5);
+					pRchActImageHeight = CutMinusValue2int((myScaleHeightRch - myRchOffsetY) * curDat.panelCaseRatef + 0.5);
 					
 					pRchActImageX = 0;
 					
@@ -934,7 +940,7 @@ namespace VUMeter_for_Windows
 				default:
 					pRchActImageWidth = myScaleWidthRch;
 					
-					pRchActImageHeight = CutMinusValue2int((myScaleHeightRch - curDat.Center_yRchOfs) * curDat.panelCaseRatef + 0.5);
+					pRchActImageHeight = CutMinusValue2int((myScaleHeightRch - myRchOffsetY) * curDat.panelCaseRatef + 0.5);
 					
 					pRchActImageX = 0;
 					
@@ -1038,6 +1044,8 @@ namespace VUMeter_for_Windows
 
 
 
+			// The pictures of the previous layout are released once the new ones are in place.
+			Image[] oldImages = { picBox_LeftCase.Image, picBox_RightCase.Image, gaugeLch.BackgroundImage, gaugeRch.BackgroundImage };
 			picBox_LeftCase.Location = new Point(pLchActImageX, pLchActImageY);
 			picBox_LeftCase.Size = new Size(pLchActImageWidth, pLchActImageHeight);
 			picBox_LeftCase.Image = currentBitmapLeftCase;
@@ -1054,6 +1062,7 @@ namespace VUMeter_for_Windows
 			graphicsPanelRch.Dispose();
 			currentGraphicsLeftCase.Dispose();
 			currentGraphicsRightCase.Dispose();
+			currentBitmapPanelFilled.Dispose();
 
 			minorNumOf = 9;
 
@@ -1076,6 +1085,7 @@ namespace VUMeter_for_Windows
 			gaugeLch.PeakIndicatorLocation = new Point(gaugeLch_PeakIndicatorLocationX, gaugeLch_PeakIndicatorLocationY);
 
 			gaugeRch.BackgroundImage = bitmapPanelRch;
+			foreach(Image oldImage in oldImages) if(oldImage != null) oldImage.Dispose();
 			gaugeRch.BaseArcRadius = Scale_Max_Radius;
 			gaugeRch.BaseArcStart = BaseArcStart;
 			gaugeRch.BaseArcSweep = BaseArcSweep;
@@ -1086,7 +1096,7 @@ namespace VUMeter_for_Windows
 			gaugeRch.Needle2Width = MyNeedle2Width;
 			gaugeRch.ScaleLinesMinorNumOf = minorNumOf;
 			gaugeRch.Center = new Point(gaugeRch_Center_X, gaugeRch_Center_Y);
-			gaugeRch.Size = new Size(myMaxWidth, myMaxHeight);
+			gaugeRch.Size = new Size(myScaleWidthRch, myScaleHeightRch);
 			gaugeRch.PeakIndicatorSize = new Size(MyScalePeakIndicatorServeSize, MyScalePeakIndicatorServeSize);
 			gaugeRch.PeakIndicatorLocation = new Point(gaugeRch_PeakIndicatorLocationX, gaugeRch_PeakIndicatorLocationY);
 		
@@ -1109,9 +1119,9 @@ namespace VUMeter_for_Windows
 			
 			int myX = curDat.location.X;
 			int myY = curDat.location.Y;
-			// The stored position is clamped to the current screen, and the clamped value is
-			// written back to the design.
-			locateFormDlg(ref myX, ref myY, Size);
+			// The stored position is clamped to the current screen for the new window size, and the
+			// clamped value is written back to the design.
+			locateFormDlg(ref myX, ref myY, new Size(FormW, FormH));
 			curDat.location = new Point(myX, myY);
 			Location = new Point(myX, myY);
 			Size = new Size(FormW, FormH);
@@ -1614,44 +1624,53 @@ namespace VUMeter_for_Windows
 		/// </summary>
 		private void timerPrec_Tick(Object source, EventArgs e)
 		{
+			// A tick that comes while the previous one still runs is skipped, so two ticks never
+			// work on the history lists at once.
+			if(!Monitor.TryEnter(precTickLock)) return;
+			try{
 			
-			// One flag per signalType, indexed VU, RMS, PEAK, VUDB, RMSDB, PEAKDB in that order.
-			bool[] isCalcSignal = new bool[6];
+				// One flag per signalType, indexed VU, RMS, PEAK, VUDB, RMSDB, PEAKDB in that order.
+				bool[] isCalcSignal = new bool[6];
 			
-			selectCalcSignal(consDlg.Needle1Algorithm, ref isCalcSignal);
+				selectCalcSignal(consDlg.Needle1Algorithm, ref isCalcSignal);
 
-			selectCalcSignal(consDlg.Needle2Algorithm, ref isCalcSignal);
+				selectCalcSignal(consDlg.Needle2Algorithm, ref isCalcSignal);
 
-			selectCalcSignal(consDlg.LEDAlgorithm, ref isCalcSignal);
+				selectCalcSignal(consDlg.LEDAlgorithm, ref isCalcSignal);
 			
-			// A new response time changes the averaging window length, so every history list is
-			// emptied and refilled from scratch.
-			if(prcTim_ResponseTimekeep != prcTim_ResponseTime){
-				prcTim_ResponseTimekeep = prcTim_ResponseTime;
-				LchVUList.Clear();
-				RchVUList.Clear();
-				LchRMSList.Clear();
-				RchRMSList.Clear();
-				LchDBList.Clear();
-				RchDBList.Clear();
-				LchRMSDBList.Clear();
-				RchRMSDBList.Clear();
-			}
+				// A new response time changes the averaging window length, so every history list is
+				// emptied and refilled from scratch.
+				if(prcTim_ResponseTimekeep != prcTim_ResponseTime){
+					prcTim_ResponseTimekeep = prcTim_ResponseTime;
+					LchVUList.Clear();
+					RchVUList.Clear();
+					LchRMSList.Clear();
+					RchRMSList.Clear();
+					LchDBList.Clear();
+					RchDBList.Clear();
+					LchRMSDBList.Clear();
+					RchRMSDBList.Clear();
+				}
 			
-			// WEB12 takes levels from cWebClient; every other selection reads the local playback
-			// device.
-			if(consDlg.SignalSelect == Construction.SignalSelectEnum.WEB12){
-				GetWebData(isCalcSignal);
-			}else{
-				GetInternalData(isCalcSignal);
-			}
+				// WEB12 takes levels from cWebClient; every other selection reads the local playback
+				// device.
+				if(consDlg.SignalSelect == Construction.SignalSelectEnum.WEB12){
+					GetWebData(isCalcSignal);
+				}else{
+					GetInternalData(isCalcSignal);
+				}
 
-			// prcTim_hit100 is raised by the UI timer when consDlg.hit100 is set. It is handled
-			// after the normal update so that the full-scale values win for this tick.
-			if(prcTim_hit100){
-				Set100Data(isCalcSignal);
+				// prcTim_hit100 is raised by the UI timer when consDlg.hit100 is set. It is handled
+				// after the normal update so that the full-scale values win for this tick.
+				if(prcTim_hit100){
+					Set100Data(isCalcSignal);
+				}
+			}finally{
+				Monitor.Exit(precTickLock);
 			}
 		}
+
+		private readonly object precTickLock = new object();
 
 		/// <summary>
 		/// Strobe is set only when the value changed, so the gauge redraws only on change. The

@@ -122,6 +122,10 @@ namespace VUMeter.Tests
 				Ui.Find<ComboBox>("cBoxCWCCWCtl").SelectedIndex = (int)Construction.RotateDirPatternEnum.CWCCW;
 				Assert.True(Ui.Until(() => Ui.Gauge(false).RotateDirection == AGauge.RotateDirectionEnum.CCW));
 				Assert.Equal(AGauge.RotateDirectionEnum.CW, left.RotateDirection);
+				// L-ch の向きを変えると、円弧の始まりが 180 度回る
+				int arc = d.BaseArcStart;
+				Ui.Find<ComboBox>("cBoxCWCCWCtl").SelectedIndex = (int)Construction.RotateDirPatternEnum.CCWCW;
+				Assert.Equal((arc + 180) % 360, d.BaseArcStart);
 
 				Ui.Find<NumericUpDown>("nudVUDBRangeMinCtl").Value = -30;
 				Assert.Equal(-30, Form1.consDlg.VUdBMinRange);

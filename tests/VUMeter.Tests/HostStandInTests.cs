@@ -54,6 +54,19 @@ namespace VUMeter.Tests
 				Ui.Click("Needle1GaugeColorCtl");
 				Assert.Equal(before, d.Gauge1Color);
 
+				// スポイトを押して動かさずに離すと、色はそのまま
+				Color onColor = d.PeakIndicatorOnColor;
+				Ui.WhenShown<ColorPickDlg>(dlg =>
+				{
+					PictureBox dropper = Ui.Find<PictureBox>(dlg, "SPCurStnCtl");
+					MouseEventArgs press = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
+					Ui.Raise(dropper, "OnMouseDown", press);
+					Ui.Pump(100);
+					Ui.Raise(dropper, "OnMouseUp", press);
+				});
+				Ui.Click("peakLEDONcolorCtl");
+				Assert.Equal(onColor.ToArgb(), d.PeakIndicatorOnColor.ToArgb());
+
 				// スポイト: 押して画面上の色の上へ動かし、離す
 				Color target = Color.FromArgb(0x12, 0x9A, 0x56);
 				using (Form patch = new Form())

@@ -44,6 +44,29 @@ namespace VUMeter.Tests
 		}
 
 		[Fact]
+		public void Gauge_zooms_its_picture_to_fit_keeping_its_proportions()
+		{
+			Ui.Run(() =>
+			{
+				using (AGauge gauge = new AGauge())
+				using (Bitmap wide = new Bitmap(200, 100))
+				using (Bitmap screen = new Bitmap(100, 100))
+				using (Graphics g = Graphics.FromImage(screen))
+				{
+					using (Graphics w = Graphics.FromImage(wide)) w.Clear(Color.Red);
+					g.Clear(Color.White);
+					gauge.Size = new Size(100, 100);
+					gauge.GaugeinUse = gauge.Needle1Use = gauge.Needle2Use = gauge.LEDUse = false;
+					gauge.BackgroundImage = wide;
+					gauge.BackgroundImageLayout = ImageLayout.Zoom;
+					Ui.Raise(gauge, "OnPaint", new PaintEventArgs(g, new Rectangle(0, 0, 100, 100)));
+					Assert.Equal(Color.Red.ToArgb(), screen.GetPixel(90, 40).ToArgb());
+					Assert.Equal(Color.White.ToArgb(), screen.GetPixel(50, 75).ToArgb());
+				}
+			});
+		}
+
+		[Fact]
 		public void About_shows_name_and_version_and_OK_closes_it()
 		{
 			Ui.Run(() =>
