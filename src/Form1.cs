@@ -907,7 +907,7 @@ namespace VUMeter_for_Windows
 
 			switch(mypRchActTopImageType){
 				case CaseSideEnum.LEFT:
-					pRchActImageWidth = CutMinusValue2int((myScaleWidthRch - myRchOffsetX) * curDat.panelCaseRatef + 0.5);
+					pRchActImageWidth = CutMinusValue2int((myScaleWidthRch - GetScaleShrinkVal(curDat.Center_xRchOfs)) * curDat.panelCaseRatef + 0.5);
 					
 					pRchActImageHeight = myScaleHeightRch;
 					
@@ -917,7 +917,7 @@ namespace VUMeter_for_Windows
 					
 					break;
 				case CaseSideEnum.RIGHT:
-					pRchActImageWidth = CutMinusValue2int((myScaleWidthRch - myRchOffsetX) * curDat.panelCaseRatef + 0.5);
+					pRchActImageWidth = CutMinusValue2int((myScaleWidthRch - GetScaleShrinkVal(curDat.Center_xRchOfs)) * curDat.panelCaseRatef + 0.5);
 
 					pRchActImageHeight = myScaleHeightRch;
 					
@@ -929,7 +929,7 @@ namespace VUMeter_for_Windows
 				case CaseSideEnum.TOP:
 					pRchActImageWidth = myScaleWidthRch;
 
-					pRchActImageHeight = CutMinusValue2int((myScaleHeightRch - myRchOffsetY) * curDat.panelCaseRatef + 0.5);
+					pRchActImageHeight = CutMinusValue2int((myScaleHeightRch - GetScaleShrinkVal(curDat.Center_yRchOfs)) * curDat.panelCaseRatef + 0.5);
 					
 					pRchActImageX = 0;
 					
@@ -940,7 +940,7 @@ namespace VUMeter_for_Windows
 				default:
 					pRchActImageWidth = myScaleWidthRch;
 					
-					pRchActImageHeight = CutMinusValue2int((myScaleHeightRch - myRchOffsetY) * curDat.panelCaseRatef + 0.5);
+					pRchActImageHeight = CutMinusValue2int((myScaleHeightRch - GetScaleShrinkVal(curDat.Center_yRchOfs)) * curDat.panelCaseRatef + 0.5);
 					
 					pRchActImageX = 0;
 					
