@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using AGauge = VUMeter_for_Windows.AGauge;
 
 namespace VUMeter_for_Windows
 {

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using AGauge = VUMeter_for_Windows.AGauge;
 
 namespace VUMeter_for_Windows
 {
