@@ -2510,34 +2510,33 @@ namespace VUMeter_for_Windows
             // which flattens the curve so low levels get more of the arc.
             vRangeMin= Math.Pow(10,RangeMin/x20);
             vRangeMax = Math.Pow(10,RangeMax/x20);
-            int vtotalstep = RangeMax-RangeMin;
 
-        	int l1,l2,l3,l4,l5,l6,l7;
-        	float l8;
+        	int majorOuterRadius,minorOuterRadius,majorInnerRadius,minorInnerRadius,arcRadius,numbersRadius,majorWidth;
+        	float fontSize;
             
             // OUTER takes every radius, width and font size from the Needle1 settings, INNER from
             // the Needle2 settings.
             if(gpe==GaugePatternEnum.OUTER){
-        		l1 = Needle1ScaleLinesMajorOuterRadius;
-        		l2 = Needle1ScaleLinesMinorOuterRadius;
-        		l3 = Needle1ScaleLinesMajorInnerRadius;
-        		l4 = Needle1ScaleLinesMinorInnerRadius;
-        		l5 = Needle1ScaleLinesMajorInnerRadius;
-        		l6 = Needle1ScaleNumbersRadius;
-                l7 = Needle1ScaleLinesMajorWidth;
-                l8 = Needle1GaugeFontSize;
+        		majorOuterRadius = Needle1ScaleLinesMajorOuterRadius;
+        		minorOuterRadius = Needle1ScaleLinesMinorOuterRadius;
+        		majorInnerRadius = Needle1ScaleLinesMajorInnerRadius;
+        		minorInnerRadius = Needle1ScaleLinesMinorInnerRadius;
+        		arcRadius = Needle1ScaleLinesMajorInnerRadius;
+        		numbersRadius = Needle1ScaleNumbersRadius;
+                majorWidth = Needle1ScaleLinesMajorWidth;
+                fontSize = Needle1GaugeFontSize;
             }else{
-        		l1 = Needle2ScaleLinesMajorOuterRadius;
-        		l2 = Needle2ScaleLinesMinorOuterRadius;
-        		l3 = Needle2ScaleLinesMajorInnerRadius;
-        		l4 = Needle2ScaleLinesMinorInnerRadius;
-        		l5 = Needle2ScaleLinesInterOuterRadius;
-        		l6 = Needle2ScaleNumbersRadius;
-                l7 = Needle2ScaleLinesMajorWidth;
-                l8 = Needle2GaugeFontSize;
+        		majorOuterRadius = Needle2ScaleLinesMajorOuterRadius;
+        		minorOuterRadius = Needle2ScaleLinesMinorOuterRadius;
+        		majorInnerRadius = Needle2ScaleLinesMajorInnerRadius;
+        		minorInnerRadius = Needle2ScaleLinesMinorInnerRadius;
+        		arcRadius = Needle2ScaleLinesInterOuterRadius;
+        		numbersRadius = Needle2ScaleNumbersRadius;
+                majorWidth = Needle2ScaleLinesMajorWidth;
+                fontSize = Needle2GaugeFontSize;
             }
         	
-        	Font MygaugeFont = new Font(this.Font.Name, l8, this.Font.Style);
+        	Font MygaugeFont = new Font(this.Font.Name, fontSize, this.Font.Style);
 
 			for (int i = 0;; i++){
                 // Tables end with the 9999 sentinel; without it the loop reads past the array.
@@ -2573,31 +2572,31 @@ namespace VUMeter_for_Windows
                 // The line is then drawn from the centre out to twice the outer radius, and only
                 // the part inside the ring shows as a tick.
                 gp.AddEllipse(new Rectangle(
-                    this.m_Center.X-l1, this.m_Center.Y-l1, 2*l1, 2*l1));
+                    this.m_Center.X-majorOuterRadius, this.m_Center.Y-majorOuterRadius, 2*majorOuterRadius, 2*majorOuterRadius));
                 gp.Reverse();
                 gp.AddEllipse(new Rectangle(
-                    this.m_Center.X-l3, this.m_Center.Y-l3, 2*l3, 2*l3));
+                    this.m_Center.X-majorInnerRadius, this.m_Center.Y-majorInnerRadius, 2*majorInnerRadius, 2*majorInnerRadius));
                 gp.Reverse();
                 ggr.SetClip(gp);
 
                 // The angle uses hepos (0..100) times sweep over MaxValue − MinValue, so the
                 // decibel marks fill the whole arc only when that range is 100. With the defaults
                 // (range 500, sweep 270), hepos 69 sits just 37.3° past the start.
-                using (Pen scalePen = new Pen(l_GaugeColor, l7))
+                using (Pen scalePen = new Pen(l_GaugeColor, majorWidth))
                     ggr.DrawLine(
                         scalePen,
                         this.Center.X,
                         this.Center.Y,
-                        (float)(this.Center.X+2*l1*Math.Cos((l_BaseArcStart+hepos*m_BaseArcSweep/m_MaxminusMinValue)*2*Math.PI*(1/360.0))),
-                        (float)(this.Center.Y+2*l1*Math.Sin((l_BaseArcStart+hepos*m_BaseArcSweep/m_MaxminusMinValue)*2*Math.PI*(1/360.0)))
+                        (float)(this.Center.X+2*majorOuterRadius*Math.Cos((l_BaseArcStart+hepos*m_BaseArcSweep/m_MaxminusMinValue)*2*Math.PI*(1/360.0))),
+                        (float)(this.Center.Y+2*majorOuterRadius*Math.Sin((l_BaseArcStart+hepos*m_BaseArcSweep/m_MaxminusMinValue)*2*Math.PI*(1/360.0)))
                     ); //draw Major
                 
                 gp.Reset();
                 gp.AddEllipse(new Rectangle(
-                    this.m_Center.X, this.m_Center.Y, 2*l2, 2*l2));
+                    this.m_Center.X, this.m_Center.Y, 2*minorOuterRadius, 2*minorOuterRadius));
                 gp.Reverse();
                 gp.AddEllipse(new Rectangle(
-                    this.m_Center.X, this.m_Center.Y, 2*l4, 2*l4));
+                    this.m_Center.X, this.m_Center.Y, 2*minorInnerRadius, 2*minorInnerRadius));
                 gp.Reverse();
                 #endregion
 
@@ -2609,7 +2608,7 @@ namespace VUMeter_for_Windows
                     ggr.DrawArc(
                         scalePen,
                         new Rectangle(
-                            this.m_Center.X-l5, this.m_Center.Y-l5, 2*l5, 2*l5),
+                            this.m_Center.X-arcRadius, this.m_Center.Y-arcRadius, 2*arcRadius, 2*arcRadius),
                         l_BaseArcStart,
                         m_BaseArcSweep
                     ); //Draw Mydistanse line.
@@ -2620,7 +2619,7 @@ namespace VUMeter_for_Windows
                     ggr.DrawArc(
                         scalePen,
                         new Rectangle(
-                            this.m_Center.X-l5, this.m_Center.Y-l5, 2*l5, 2*l5),
+                            this.m_Center.X-arcRadius, this.m_Center.Y-arcRadius, 2*arcRadius, 2*arcRadius),
                         l_redZoneStartAngle,
                         l_redZoneSweepAngle
                     ); //Draw Mydistanse line.
@@ -2651,8 +2650,8 @@ namespace VUMeter_for_Windows
                 // on the circle. Prepending the translation would swing the text around the
                 // control origin instead.
                 ggr.TranslateTransform(
-                    (float)(this.Center.X+l6*Math.Cos((l_BaseArcStart+hepos*m_BaseArcSweep/m_MaxminusMinValue)*2*Math.PI*(1/360.0))),
-                    (float)(this.Center.Y+l6*Math.Sin((l_BaseArcStart+hepos*m_BaseArcSweep/m_MaxminusMinValue)*2*Math.PI*(1/360.0))),
+                    (float)(this.Center.X+numbersRadius*Math.Cos((l_BaseArcStart+hepos*m_BaseArcSweep/m_MaxminusMinValue)*2*Math.PI*(1/360.0))),
+                    (float)(this.Center.Y+numbersRadius*Math.Sin((l_BaseArcStart+hepos*m_BaseArcSweep/m_MaxminusMinValue)*2*Math.PI*(1/360.0))),
                      MatrixOrder.Append);
                 
                 Color vInUseColor;
@@ -2696,23 +2695,22 @@ namespace VUMeter_for_Windows
             Double vRangeMin, vRangeMax;
             vRangeMin = Math.Pow(10, RangeMin / x20);
             vRangeMax = Math.Pow(10, RangeMax / x20);
-            int vtotalstep = RangeMax - RangeMin;
 
-            int l6;
-            float  l8;
+            int numbersRadius;
+            float  fontSize;
 
             if (gpe == GaugePatternEnum.OUTER)
             {
-                l6 = Needle1ScaleNumbersRadius;
-                l8 = Needle1GaugeFontSize;
+                numbersRadius = Needle1ScaleNumbersRadius;
+                fontSize = Needle1GaugeFontSize;
             }
             else
             {
-                l6 = Needle2ScaleNumbersRadius;
-                l8 = Needle2GaugeFontSize;
+                numbersRadius = Needle2ScaleNumbersRadius;
+                fontSize = Needle2GaugeFontSize;
             }
 
-            Font MygaugeFont = new Font(this.Font.Name, l8, this.Font.Style);
+            Font MygaugeFont = new Font(this.Font.Name, fontSize, this.Font.Style);
 
             for (int i = 0; ; i++)
             {
@@ -2752,8 +2750,8 @@ namespace VUMeter_for_Windows
                     ggr.RotateTransform(myang + l_BaseArcStart + hepos * m_BaseArcSweep / m_MaxminusMinValue);
                 }
                 ggr.TranslateTransform(                   
-                    (float)(this.Center.X + l6 * Math.Cos((l_BaseArcStart + hepos * m_BaseArcSweep / m_MaxminusMinValue) * 2 * Math.PI * (1 / 360.0))),              
-                    (float)(this.Center.Y + l6 * Math.Sin((l_BaseArcStart + hepos * m_BaseArcSweep / m_MaxminusMinValue) * 2 * Math.PI * (1 / 360.0))),
+                    (float)(this.Center.X + numbersRadius * Math.Cos((l_BaseArcStart + hepos * m_BaseArcSweep / m_MaxminusMinValue) * 2 * Math.PI * (1 / 360.0))),              
+                    (float)(this.Center.Y + numbersRadius * Math.Sin((l_BaseArcStart + hepos * m_BaseArcSweep / m_MaxminusMinValue) * 2 * Math.PI * (1 / 360.0))),
                      MatrixOrder.Append);
 
                 Color vInUseColor;
@@ -2779,38 +2777,38 @@ namespace VUMeter_for_Windows
             SizeF stringSize;
             float hepos=0;
             
-        	int l1,l2,l3,l4,l5,l6,l7,l8,l9,loopl,loopc;
-        	float l10;
+        	int majorOuterRadius,minorOuterRadius,majorInnerRadius,minorInnerRadius,interOuterRadius,interInnerRadius,arcRadius,minorWidth,numbersRadius,majorWidth,interWidth;
+        	float fontSize;
             
             if(gpe==GaugePatternEnum.OUTER){
-        		l1 = Needle1ScaleLinesMajorOuterRadius;
-        		l2 = Needle1ScaleLinesMinorOuterRadius;
-        		l3 = Needle1ScaleLinesMajorInnerRadius;
-        		l4 = Needle1ScaleLinesMinorInnerRadius;
-        		l5 = Needle1ScaleLinesInterOuterRadius;
-        		l6 = Needle1ScaleLinesInterInnerRadius;
-        		l7 = Needle1ScaleLinesMajorInnerRadius;
-        		l8 = Needle1ScaleLinesMinorWidth;
-        		l9 = Needle1ScaleNumbersRadius;
-        		loopl = Needle1ScaleLinesMajorWidth;
-        		loopc = Needle1ScaleLinesInterWidth;
-                l10 = Needle1GaugeFontSize;
+        		majorOuterRadius = Needle1ScaleLinesMajorOuterRadius;
+        		minorOuterRadius = Needle1ScaleLinesMinorOuterRadius;
+        		majorInnerRadius = Needle1ScaleLinesMajorInnerRadius;
+        		minorInnerRadius = Needle1ScaleLinesMinorInnerRadius;
+        		interOuterRadius = Needle1ScaleLinesInterOuterRadius;
+        		interInnerRadius = Needle1ScaleLinesInterInnerRadius;
+        		arcRadius = Needle1ScaleLinesMajorInnerRadius;
+        		minorWidth = Needle1ScaleLinesMinorWidth;
+        		numbersRadius = Needle1ScaleNumbersRadius;
+        		majorWidth = Needle1ScaleLinesMajorWidth;
+        		interWidth = Needle1ScaleLinesInterWidth;
+                fontSize = Needle1GaugeFontSize;
             }else{
-        		l1 = Needle2ScaleLinesMajorOuterRadius;
-        		l2 = Needle2ScaleLinesMinorOuterRadius;
-        		l3 = Needle2ScaleLinesMajorInnerRadius;
-        		l4 = Needle2ScaleLinesMinorInnerRadius;
-        		l5 = Needle2ScaleLinesInterOuterRadius;
-        		l6 = Needle2ScaleLinesInterInnerRadius;
-        		l7 = Needle2ScaleLinesMinorOuterRadius;
-        		l8 = Needle2ScaleLinesMinorWidth;
-        		l9 = Needle2ScaleNumbersRadius;
-        		loopl = Needle2ScaleLinesMajorWidth;
-        		loopc = Needle2ScaleLinesInterWidth;
-                l10 = Needle2GaugeFontSize;
+        		majorOuterRadius = Needle2ScaleLinesMajorOuterRadius;
+        		minorOuterRadius = Needle2ScaleLinesMinorOuterRadius;
+        		majorInnerRadius = Needle2ScaleLinesMajorInnerRadius;
+        		minorInnerRadius = Needle2ScaleLinesMinorInnerRadius;
+        		interOuterRadius = Needle2ScaleLinesInterOuterRadius;
+        		interInnerRadius = Needle2ScaleLinesInterInnerRadius;
+        		arcRadius = Needle2ScaleLinesMinorOuterRadius;
+        		minorWidth = Needle2ScaleLinesMinorWidth;
+        		numbersRadius = Needle2ScaleNumbersRadius;
+        		majorWidth = Needle2ScaleLinesMajorWidth;
+        		interWidth = Needle2ScaleLinesInterWidth;
+                fontSize = Needle2GaugeFontSize;
             }
         	
-        	Font MygaugeFont = new Font(this.Font.Name, l10, this.Font.Style);
+        	Font MygaugeFont = new Font(this.Font.Name, fontSize, this.Font.Style);
 
             // One pass per major tick, from MinValue up to MaxValue in ScaleLinesMajorStepValue
             // steps. The defaults give 11 ticks, -100 to 400, each 27° apart.
@@ -2832,30 +2830,30 @@ namespace VUMeter_for_Windows
                 #region DrawScalelines
                 gp.Reset();
                 gp.AddEllipse(new Rectangle(
-                    this.m_Center.X-l1, this.m_Center.Y-l1, 2*l1, 2*l1));
+                    this.m_Center.X-majorOuterRadius, this.m_Center.Y-majorOuterRadius, 2*majorOuterRadius, 2*majorOuterRadius));
                 gp.Reverse();
                 gp.AddEllipse(new Rectangle(
-                    this.m_Center.X-l3, this.m_Center.Y-l3, 2*l3, 2*l3));
+                    this.m_Center.X-majorInnerRadius, this.m_Center.Y-majorInnerRadius, 2*majorInnerRadius, 2*majorInnerRadius));
                 gp.Reverse();
                 ggr.SetClip(gp);
 
                 //Draw Major line
-                using (Pen scalePen = new Pen(l_GaugeColor, loopl))
+                using (Pen scalePen = new Pen(l_GaugeColor, majorWidth))
                     ggr.DrawLine(
                         scalePen,
                         this.Center.X,
                         this.Center.Y,
-                        (float)(this.Center.X + 2 * l1 * Math.Cos((l_BaseArcStart + hepos * m_BaseArcSweep / m_MaxminusMinValue) 
+                        (float)(this.Center.X + 2 * majorOuterRadius * Math.Cos((l_BaseArcStart + hepos * m_BaseArcSweep / m_MaxminusMinValue) 
                        * 2 * Math.PI * (1 / 360.0))),
-                        (float)(this.Center.Y + 2 * l1 * Math.Sin((l_BaseArcStart + hepos * m_BaseArcSweep / m_MaxminusMinValue )
+                        (float)(this.Center.Y + 2 * majorOuterRadius * Math.Sin((l_BaseArcStart + hepos * m_BaseArcSweep / m_MaxminusMinValue )
                        * 2 * Math.PI * (1 / 360.0)))
                     );
                 gp.Reset();
                 gp.AddEllipse(new Rectangle(
-                    this.m_Center.X-l2, this.m_Center.Y-l2, 2*l2, 2*l2));
+                    this.m_Center.X-minorOuterRadius, this.m_Center.Y-minorOuterRadius, 2*minorOuterRadius, 2*minorOuterRadius));
                 gp.Reverse();
                 gp.AddEllipse(new Rectangle(
-                    this.m_Center.X-l4, this.m_Center.Y-l4, 2*l4, 2*l4));
+                    this.m_Center.X-minorInnerRadius, this.m_Center.Y-minorInnerRadius, 2*minorInnerRadius, 2*minorInnerRadius));
                 gp.Reverse();
                 ggr.SetClip(gp);
 
@@ -2871,47 +2869,47 @@ namespace VUMeter_for_Windows
                         {
                             gp.Reset();
                             gp.AddEllipse(new Rectangle(
-                                this.m_Center.X-l5, this.m_Center.Y-l5, 2*l5, 2*l5));
+                                this.m_Center.X-interOuterRadius, this.m_Center.Y-interOuterRadius, 2*interOuterRadius, 2*interOuterRadius));
                             gp.Reverse();
                             gp.AddEllipse(new Rectangle(
-                                this.m_Center.X-l6, this.m_Center.Y-l6, 2*l6, 2*l6));
+                                this.m_Center.X-interInnerRadius, this.m_Center.Y-interInnerRadius, 2*interInnerRadius, 2*interInnerRadius));
                             gp.Reverse();
                             ggr.SetClip(gp);
 
                             //Draw scalelinesInter
-                            using (Pen scalePen = new Pen(l_GaugeColor,loopc))
+                            using (Pen scalePen = new Pen(l_GaugeColor,interWidth))
                                 ggr.DrawLine(
                                     scalePen,
                                     this.Center.X,
                                     this.Center.Y,
-                                    (float)(this.Center.X+2*l5*Math.Cos((l_BaseArcStart+hepos*m_BaseArcSweep/m_MaxminusMinValue+i*m_BaseArcSweep/(
+                                    (float)(this.Center.X+2*interOuterRadius*Math.Cos((l_BaseArcStart+hepos*m_BaseArcSweep/m_MaxminusMinValue+i*m_BaseArcSweep/(
                                             m_MaxminusMinValue/m_ScaleLinesMajorStepValue*(m_ScaleLinesMinorNumOf+1))
                                             )*2*Math.PI*(1/360.0))),
-                                    (float)(this.Center.Y+2*l5*Math.Sin((l_BaseArcStart+hepos*m_BaseArcSweep/m_MaxminusMinValue+i*m_BaseArcSweep/(
+                                    (float)(this.Center.Y+2*interOuterRadius*Math.Sin((l_BaseArcStart+hepos*m_BaseArcSweep/m_MaxminusMinValue+i*m_BaseArcSweep/(
                                             m_MaxminusMinValue/m_ScaleLinesMajorStepValue*(m_ScaleLinesMinorNumOf+1))
                                             )*2*Math.PI*(1/360.0)))
                                 );
                             gp.Reset();
                             gp.AddEllipse(new Rectangle(
-                                this.m_Center.X-l2, this.m_Center.Y-l2, 2*l2, 2*l2));
+                                this.m_Center.X-minorOuterRadius, this.m_Center.Y-minorOuterRadius, 2*minorOuterRadius, 2*minorOuterRadius));
                             gp.Reverse();
                             gp.AddEllipse(new Rectangle(
-                                this.m_Center.X-l4, this.m_Center.Y-l4, 2*l4, 2*l4));
+                                this.m_Center.X-minorInnerRadius, this.m_Center.Y-minorInnerRadius, 2*minorInnerRadius, 2*minorInnerRadius));
                             gp.Reverse();
                             ggr.SetClip(gp);
                         }
                         else
                         {
                             //Draw scalelinesMinor
-                            using (Pen scalePen = new Pen(l_GaugeColor, l8))
+                            using (Pen scalePen = new Pen(l_GaugeColor, minorWidth))
                                 ggr.DrawLine(
                                     scalePen,
                                     this.Center.X,
                                     this.Center.Y,
-                                    (float)(this.Center.X+2*l2*Math.Cos((l_BaseArcStart+hepos*m_BaseArcSweep/m_MaxminusMinValue+i*m_BaseArcSweep/(
+                                    (float)(this.Center.X+2*minorOuterRadius*Math.Cos((l_BaseArcStart+hepos*m_BaseArcSweep/m_MaxminusMinValue+i*m_BaseArcSweep/(
                                             m_MaxminusMinValue/m_ScaleLinesMajorStepValue*(m_ScaleLinesMinorNumOf+1))
                                             )*2*Math.PI*(1/360.0))),
-                                    (float)(this.Center.Y+2*l2*Math.Sin((l_BaseArcStart+hepos*m_BaseArcSweep/m_MaxminusMinValue+i*m_BaseArcSweep/(
+                                    (float)(this.Center.Y+2*minorOuterRadius*Math.Sin((l_BaseArcStart+hepos*m_BaseArcSweep/m_MaxminusMinValue+i*m_BaseArcSweep/(
                                             m_MaxminusMinValue/m_ScaleLinesMajorStepValue*(m_ScaleLinesMinorNumOf+1))
                                             )*2*Math.PI*(1/360.0)))
                                 );
@@ -2929,7 +2927,7 @@ namespace VUMeter_for_Windows
                     ggr.DrawArc(
                         scalePen,
                         new Rectangle(
-                            this.m_Center.X-l7, this.m_Center.Y-l7, 2*l7, 2*l7),
+                            this.m_Center.X-arcRadius, this.m_Center.Y-arcRadius, 2*arcRadius, 2*arcRadius),
                         l_BaseArcStart,
                         m_BaseArcSweep
                     ); //Draw Mydistanse line.
@@ -2940,7 +2938,7 @@ namespace VUMeter_for_Windows
                     ggr.DrawArc(
                         scalePen,
                         new Rectangle(
-                            this.m_Center.X-l7, this.m_Center.Y-l7, 2*l7, 2*l7),
+                            this.m_Center.X-arcRadius, this.m_Center.Y-arcRadius, 2*arcRadius, 2*arcRadius),
                         l_redZoneStartAngle,
                         l_redZoneSweepAngle
                     ); //Draw Mydistanse line.
@@ -2965,8 +2963,8 @@ namespace VUMeter_for_Windows
                     ggr.RotateTransform(myang + l_BaseArcStart + hepos * m_BaseArcSweep / m_MaxminusMinValue);
                 }
                 ggr.TranslateTransform(
-                    (float)(this.Center.X + l9 * Math.Cos((l_BaseArcStart + hepos * m_BaseArcSweep / m_MaxminusMinValue) * 2 * Math.PI * (1 / 360.0))),
-                    (float)(this.Center.Y + l9 * Math.Sin((l_BaseArcStart + hepos * m_BaseArcSweep / m_MaxminusMinValue) * 2 * Math.PI * (1 / 360.0))),
+                    (float)(this.Center.X + numbersRadius * Math.Cos((l_BaseArcStart + hepos * m_BaseArcSweep / m_MaxminusMinValue) * 2 * Math.PI * (1 / 360.0))),
+                    (float)(this.Center.Y + numbersRadius * Math.Sin((l_BaseArcStart + hepos * m_BaseArcSweep / m_MaxminusMinValue) * 2 * Math.PI * (1 / 360.0))),
                      MatrixOrder.Append);
                 
                 Color vInUseColor;
