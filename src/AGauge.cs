@@ -3357,13 +3357,13 @@ namespace VUMeter_for_Windows
                         // In test mode the needles go to raw values 0 and 100, not percentages,
                         // placed by MinValue..MaxValue like any value. The needle colour is also
                         // passed as the centre colour.
-                        if (Needle2Use) WriteNeedle(pe, (float)0, vBaseArcStart, this.Needle2Color, this.Needle2Color,
+                        if (Needle2Use) WriteNeedle(pe, 0, vBaseArcStart, this.Needle2Color, this.Needle2Color,
                             this.Needle2Radius, Needle2Width, this.m_Needle2Type, this.Needle2OmitRate);
-                        if (Needle1Use) WriteNeedle(pe, (float)0, vBaseArcStart, this.Needle1Color, this.Needle1Color,
+                        if (Needle1Use) WriteNeedle(pe, 0, vBaseArcStart, this.Needle1Color, this.Needle1Color,
                             this.Needle1Radius, Needle1Width, this.m_Needle1Type, this.Needle1OmitRate);
-                        if (Needle2Use) WriteNeedle(pe, (float)100, vBaseArcStart, this.Needle2Color, this.Needle2Color,
+                        if (Needle2Use) WriteNeedle(pe, 100, vBaseArcStart, this.Needle2Color, this.Needle2Color,
                             this.Needle2Radius, Needle2Width, this.m_Needle2Type, this.Needle2OmitRate);
-                        if (Needle1Use) WriteNeedle(pe, (float)100, vBaseArcStart, this.Needle1Color, this.Needle1Color,
+                        if (Needle1Use) WriteNeedle(pe, 100, vBaseArcStart, this.Needle1Color, this.Needle1Color,
                             this.Needle1Radius, Needle1Width, this.m_Needle1Type, this.Needle1OmitRate);
 
                         if (this.LEDUse)
