@@ -336,7 +336,7 @@ namespace VUMeter_for_Windows
             }
         }
 
-        private void dandrifDesignMode()
+        private void drawGaugebgndAndRefreshifDesignMode()
         {
             if (this.DesignMode)
             {
@@ -403,7 +403,7 @@ namespace VUMeter_for_Windows
             // change rebuilds the background in the designer.
             set { 
                 base.Font=value;
-                dandrifDesignMode();
+                drawGaugebgndAndRefreshifDesignMode();
             }
         }
 
@@ -412,7 +412,7 @@ namespace VUMeter_for_Windows
             get { return base.BackgroundImageLayout; }
             set { 
                 base.BackgroundImageLayout=value;
-                dandrifDesignMode();
+                drawGaugebgndAndRefreshifDesignMode();
             }
         }
 
@@ -471,7 +471,7 @@ namespace VUMeter_for_Windows
                 if (this.m_valueThold != value)
                 {
                     this.m_valueThold = Math.Min(Math.Max(value, m_MinValue), m_MaxValue);
-                    dandrifDesignMode();
+                    drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -677,7 +677,7 @@ namespace VUMeter_for_Windows
                 if (m_Center != value)
                 {
                     m_Center = value;
-                    dandrifDesignMode();
+                    drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -703,7 +703,7 @@ namespace VUMeter_for_Windows
                     {
                         m_MinValue = value;
                         m_MaxminusMinValue = m_MaxValue - m_MinValue;
-                        dandrifDesignMode();
+                        drawGaugebgndAndRefreshifDesignMode();
                     }
                 }
             }
@@ -728,7 +728,7 @@ namespace VUMeter_for_Windows
                     {
                         m_MaxValue = value;
                         m_MaxminusMinValue = m_MaxValue - m_MinValue;
-                        dandrifDesignMode();
+                        drawGaugebgndAndRefreshifDesignMode();
                     }
                 }
             }
@@ -748,7 +748,7 @@ namespace VUMeter_for_Windows
                 if (this.m_BaseArcColor != value)
                 {
                     this.m_BaseArcColor = value;
-                dandrifDesignMode();
+                drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -767,7 +767,7 @@ namespace VUMeter_for_Windows
                 if (this.m_BaseArcRadius != value)
                 {
                     this.m_BaseArcRadius = value;
-                dandrifDesignMode();
+                drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -786,7 +786,7 @@ namespace VUMeter_for_Windows
                 if (this.m_BaseArcStart != value)
                 {
                     this.m_BaseArcStart = value;
-                dandrifDesignMode();
+                drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -805,7 +805,7 @@ namespace VUMeter_for_Windows
                 if (this.m_BaseArcSweep != value)
                 {
                     this.m_BaseArcSweep = value;
-                dandrifDesignMode();
+                drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -824,7 +824,7 @@ namespace VUMeter_for_Windows
                 if (this.m_BaseArcWidth != value)
                 {
                     this.m_BaseArcWidth = value;
-                dandrifDesignMode();
+                drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -843,7 +843,7 @@ namespace VUMeter_for_Windows
                 if (this.m_Needle1ScaleLinesInterColor != value)
                 {
                     this.m_Needle1ScaleLinesInterColor = value;
-                dandrifDesignMode();
+                drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -862,7 +862,7 @@ namespace VUMeter_for_Windows
                 if (this.m_Needle2ScaleLinesInterColor != value)
                 {
                     this.m_Needle2ScaleLinesInterColor = value;
-                dandrifDesignMode();
+                drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -881,7 +881,7 @@ namespace VUMeter_for_Windows
                 if (this.m_Needle1ScaleLinesInterInnerRadius != value)
                 {
                     this.m_Needle1ScaleLinesInterInnerRadius = value;
-                dandrifDesignMode();
+                drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -900,7 +900,7 @@ namespace VUMeter_for_Windows
                 if (this.m_Needle1ScaleLinesInterOuterRadius != value)
                 {
                     this.m_Needle1ScaleLinesInterOuterRadius = value;
-                dandrifDesignMode();
+                drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -919,7 +919,7 @@ namespace VUMeter_for_Windows
                 if (this.m_Needle1ScaleLinesInterWidth != value)
                 {
                     this.m_Needle1ScaleLinesInterWidth = value;
-                dandrifDesignMode();
+                drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -938,7 +938,7 @@ namespace VUMeter_for_Windows
                 if (this.m_Needle2ScaleLinesInterWidth != value)
                 {
                     this.m_Needle2ScaleLinesInterWidth = value;
-                dandrifDesignMode();
+                drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -957,7 +957,7 @@ namespace VUMeter_for_Windows
                 if (this.m_ScaleLinesMinorNumOf != value)
                 {
                     this.m_ScaleLinesMinorNumOf = value;
-                dandrifDesignMode();
+                drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -976,7 +976,7 @@ namespace VUMeter_for_Windows
                 if (this.m_Needle1ScaleLinesMinorColor != value)
                 {
                     this.m_Needle1ScaleLinesMinorColor = value;
-                dandrifDesignMode();
+                drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -995,7 +995,7 @@ namespace VUMeter_for_Windows
                 if (this.m_Needle2ScaleLinesMinorColor != value)
                 {
                     this.m_Needle2ScaleLinesMinorColor = value;
-                dandrifDesignMode();
+                drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -1014,7 +1014,7 @@ namespace VUMeter_for_Windows
                 if (this.m_Needle1ScaleLinesMinorInnerRadius != value)
                 {
                     this.m_Needle1ScaleLinesMinorInnerRadius = value;
-                dandrifDesignMode();
+                drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -1033,7 +1033,7 @@ namespace VUMeter_for_Windows
                 if (this.m_Needle1ScaleLinesMinorOuterRadius != value)
                 {
                     this.m_Needle1ScaleLinesMinorOuterRadius = value;
-                dandrifDesignMode();
+                drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -1052,7 +1052,7 @@ namespace VUMeter_for_Windows
                 if (this.m_Needle1ScaleLinesMinorWidth != value)
                 {
                     this.m_Needle1ScaleLinesMinorWidth = value;
-                dandrifDesignMode();
+                drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -1071,7 +1071,7 @@ namespace VUMeter_for_Windows
                 if (this.m_Needle2ScaleLinesMinorWidth != value)
                 {
                     this.m_Needle2ScaleLinesMinorWidth = value;
-                dandrifDesignMode();
+                drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -1092,7 +1092,7 @@ namespace VUMeter_for_Windows
                 if ((this.m_ScaleLinesMajorStepValue != value) && (value > 0))
                 {
                     this.m_ScaleLinesMajorStepValue = value;
-                dandrifDesignMode();
+                drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -1111,7 +1111,7 @@ namespace VUMeter_for_Windows
                 if (this.m_Needle1ScaleLinesMajorInnerRadius != value)
                 {
                     this.m_Needle1ScaleLinesMajorInnerRadius = value;
-                dandrifDesignMode();
+                drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -1130,7 +1130,7 @@ namespace VUMeter_for_Windows
                 if (this.m_Needle1ScaleLinesMajorOuterRadius != value)
                 {
                     this.m_Needle1ScaleLinesMajorOuterRadius = value;
-                dandrifDesignMode();
+                drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -1149,7 +1149,7 @@ namespace VUMeter_for_Windows
                 if (this.m_Needle1ScaleLinesMajorWidth != value)
                 {
                     this.m_Needle1ScaleLinesMajorWidth = value;
-                dandrifDesignMode();
+                drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -1168,7 +1168,7 @@ namespace VUMeter_for_Windows
                 if (this.m_Needle2ScaleLinesMajorWidth != value)
                 {
                     this.m_Needle2ScaleLinesMajorWidth = value;
-                dandrifDesignMode();
+                drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -1187,7 +1187,7 @@ namespace VUMeter_for_Windows
                 if (this.m_Needle2ScaleLinesMajorInnerRadius != value)
                 {
                     this.m_Needle2ScaleLinesMajorInnerRadius = value;
-                dandrifDesignMode();
+                drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -1206,7 +1206,7 @@ namespace VUMeter_for_Windows
                 if (this.m_Needle2ScaleLinesMajorOuterRadius != value)
                 {
                     this.m_Needle2ScaleLinesMajorOuterRadius = value;
-                    dandrifDesignMode();
+                    drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -1226,7 +1226,7 @@ namespace VUMeter_for_Windows
                 if (this.m_Needle2ScaleLinesMinorInnerRadius != value)
                 {
                     this.m_Needle2ScaleLinesMinorInnerRadius = value;
-                dandrifDesignMode();
+                drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -1245,7 +1245,7 @@ namespace VUMeter_for_Windows
                 if (this.m_Needle2ScaleLinesMinorOuterRadius != value)
                 {
                     this.m_Needle2ScaleLinesMinorOuterRadius = value;
-                dandrifDesignMode();
+                drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -1264,7 +1264,7 @@ namespace VUMeter_for_Windows
                 if (this.m_Needle2ScaleLinesInterOuterRadius != value)
                 {
                     this.m_Needle2ScaleLinesInterOuterRadius = value;
-                dandrifDesignMode();
+                drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -1283,7 +1283,7 @@ namespace VUMeter_for_Windows
                 if (this.m_Needle2ScaleLinesInterInnerRadius != value)
                 {
                     this.m_Needle2ScaleLinesInterInnerRadius = value;
-                dandrifDesignMode();
+                drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -1303,7 +1303,7 @@ namespace VUMeter_for_Windows
                 if (this.m_ScaleRate != value)
                 {
                     this.m_ScaleRate = value;
-                dandrifDesignMode();
+                drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -1320,7 +1320,7 @@ namespace VUMeter_for_Windows
             set
             {
                 this.m_Needle1RedZoneStartValue = value;
-                dandrifDesignMode();
+                drawGaugebgndAndRefreshifDesignMode();
             }
         }
 
@@ -1336,7 +1336,7 @@ namespace VUMeter_for_Windows
             set
             {
                 this.m_Needle2RedZoneStartValue = value;
-                dandrifDesignMode();
+                drawGaugebgndAndRefreshifDesignMode();
             }
         }
 
@@ -1352,7 +1352,7 @@ namespace VUMeter_for_Windows
             set
             {
                 this.m_Needle1RedZoneEndValue = value;
-                dandrifDesignMode();
+                drawGaugebgndAndRefreshifDesignMode();
             }
         }
 
@@ -1368,7 +1368,7 @@ namespace VUMeter_for_Windows
             set
             {
                 this.m_Needle2RedZoneEndValue = value;
-                dandrifDesignMode();
+                drawGaugebgndAndRefreshifDesignMode();
             }
         }
 
@@ -1386,7 +1386,7 @@ namespace VUMeter_for_Windows
                 if (this.m_Needle1RedZoneInnerRadius != value)
                     {
                         this.m_Needle1RedZoneInnerRadius = value;
-                    dandrifDesignMode();
+                    drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -1405,7 +1405,7 @@ namespace VUMeter_for_Windows
                 if (this.m_Needle2RedZoneInnerRadius != value)
                 {
                     this.m_Needle2RedZoneInnerRadius = value;
-                    dandrifDesignMode();
+                    drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -1424,7 +1424,7 @@ namespace VUMeter_for_Windows
                 if (this.m_Needle1RedZoneOuterRadius != value)
                 {
                     this.m_Needle1RedZoneOuterRadius = value;
-                dandrifDesignMode();
+                drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -1443,7 +1443,7 @@ namespace VUMeter_for_Windows
                 if (this.m_Needle2RedZoneOuterRadius != value)
                 {
                     this.m_Needle2RedZoneOuterRadius = value;
-                    dandrifDesignMode();
+                    drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -1463,7 +1463,7 @@ namespace VUMeter_for_Windows
                 if (this.m_Needle1GaugeColor != value)
                 {
                     this.m_Needle1GaugeColor = value;
-                dandrifDesignMode();
+                drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -1482,7 +1482,7 @@ namespace VUMeter_for_Windows
                 if (this.m_Needle2GaugeColor != value)
                 {
                     this.m_Needle2GaugeColor = value;
-                dandrifDesignMode();
+                drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -1501,7 +1501,7 @@ namespace VUMeter_for_Windows
                 if (this.m_Needle1RedZoneEnabled != value)
                 {
                     this.m_Needle1RedZoneEnabled = value;
-                    dandrifDesignMode();
+                    drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -1520,7 +1520,7 @@ namespace VUMeter_for_Windows
                 if (this.m_Needle2RedZoneEnabled != value)
                 {
                     this.m_Needle2RedZoneEnabled = value;
-                    dandrifDesignMode();
+                    drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -1539,7 +1539,7 @@ namespace VUMeter_for_Windows
                 if (this.m_NoMatchRedZone2NeedleN != value)
                 {
                     this.m_NoMatchRedZone2NeedleN = value;
-                dandrifDesignMode();
+                drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -1558,7 +1558,7 @@ namespace VUMeter_for_Windows
                 if (this.m_Needle1ScaleNumbersRadius != value)
                 {
                     this.m_Needle1ScaleNumbersRadius = value;
-                dandrifDesignMode();
+                drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -1577,7 +1577,7 @@ namespace VUMeter_for_Windows
                 if (this.m_Needle2ScaleNumbersRadius != value)
                 {
                     this.m_Needle2ScaleNumbersRadius = value;
-                dandrifDesignMode();
+                drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -1596,7 +1596,7 @@ namespace VUMeter_for_Windows
                 if (this.m_Needle1GaugeFontColor != value)
                 {
                     this.m_Needle1GaugeFontColor = value;
-                dandrifDesignMode();
+                drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -1615,7 +1615,7 @@ namespace VUMeter_for_Windows
                 if (this.m_Needle2GaugeFontColor != value)
                 {
                     this.m_Needle2GaugeFontColor = value;
-                dandrifDesignMode();
+                drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -1634,7 +1634,7 @@ namespace VUMeter_for_Windows
                 if (this.m_ScaleNumbersFormat != value)
                 {
                     this.m_ScaleNumbersFormat = value;
-                dandrifDesignMode();
+                drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -1653,7 +1653,7 @@ namespace VUMeter_for_Windows
                 if (this.m_ScaleNumbersStartScaleLine != value)
                 {
                     this.m_ScaleNumbersStartScaleLine = Math.Max(value,1);
-                dandrifDesignMode();
+                drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -1672,7 +1672,7 @@ namespace VUMeter_for_Windows
                 if (this.m_ScaleNumbersStepScaleLines != value)
                 {
                     this.m_ScaleNumbersStepScaleLines = Math.Max(value,1);
-                dandrifDesignMode();
+                drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -1691,7 +1691,7 @@ namespace VUMeter_for_Windows
                 if (this.m_ScaleNumbersAngle != value)
                 {
                     this.m_ScaleNumbersAngle = value;
-                dandrifDesignMode();
+                drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -1710,7 +1710,7 @@ namespace VUMeter_for_Windows
                 if (this.m_RotateDirection != value)
                 {
                     this.m_RotateDirection = value;
-                dandrifDesignMode();
+                drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -1729,7 +1729,7 @@ namespace VUMeter_for_Windows
                 if (this.m_Needle1GaugeFontSize != value)
                 {
                     this.m_Needle1GaugeFontSize = value;
-                dandrifDesignMode();
+                drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -1748,7 +1748,7 @@ namespace VUMeter_for_Windows
                 if (this.m_Needle2GaugeFontSize != value)
                 {
                     this.m_Needle2GaugeFontSize = value;
-                dandrifDesignMode();
+                drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -1813,7 +1813,7 @@ namespace VUMeter_for_Windows
                 if (this.m_Needle1Type != value)
                 {
                     this.m_Needle1Type = value;
-                dandrifDesignMode();
+                drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -1832,7 +1832,7 @@ namespace VUMeter_for_Windows
                 if (this.m_Needle2Type != value)
                 {
                     this.m_Needle2Type = value;
-                dandrifDesignMode();
+                drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -1851,7 +1851,7 @@ namespace VUMeter_for_Windows
                 if (this.m_Needle1Radius != value)
                 {
                     this.m_Needle1Radius = value;
-                dandrifDesignMode();
+                drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -1870,7 +1870,7 @@ namespace VUMeter_for_Windows
                 if (this.m_Needle2Radius != value)
                 {
                     this.m_Needle2Radius = value;
-                dandrifDesignMode();
+                drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -1889,7 +1889,7 @@ namespace VUMeter_for_Windows
                 if (this.m_Needle1OmitRate != value)
                 {
                     this.m_Needle1OmitRate = value;
-                dandrifDesignMode();
+                drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -1907,7 +1907,7 @@ namespace VUMeter_for_Windows
                 if (this.m_Needle2OmitRate != value)
                 {
                     this.m_Needle2OmitRate = value;
-                dandrifDesignMode();
+                drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -1985,7 +1985,7 @@ namespace VUMeter_for_Windows
                 if (this.m_Needle1Width != value)
                 {
                     this.m_Needle1Width = value;
-                dandrifDesignMode();
+                drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -2004,7 +2004,7 @@ namespace VUMeter_for_Windows
                 if (this.m_Needle2Width != value)
                 {
                     this.m_Needle2Width = value;
-                dandrifDesignMode();
+                drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -2023,7 +2023,7 @@ namespace VUMeter_for_Windows
                 if (this.m_Needle1Use != value)
                 {
                     this.m_Needle1Use = value;
-                dandrifDesignMode();
+                drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -2041,7 +2041,7 @@ namespace VUMeter_for_Windows
                 if (this.m_Needle2Use != value)
                 {
                     this.m_Needle2Use = value;
-                dandrifDesignMode();
+                drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -2059,7 +2059,7 @@ namespace VUMeter_for_Windows
                 if (this.m_LEDUse != value)
                 {
                     this.m_LEDUse = value;
-                dandrifDesignMode();
+                drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -2078,7 +2078,7 @@ namespace VUMeter_for_Windows
                 if (this.m_LEDType != value)
                 {
                     this.m_LEDType = value;
-                dandrifDesignMode();
+                drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -2097,7 +2097,7 @@ namespace VUMeter_for_Windows
                 if (this.m_PeakMaxDecibel != value)
                 {
                     this.m_PeakMaxDecibel = value;
-                    dandrifDesignMode();
+                    drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -2116,7 +2116,7 @@ namespace VUMeter_for_Windows
                 if (this.m_PeakMinDecibel != value)
                 {
                     this.m_PeakMinDecibel = value;
-                    dandrifDesignMode();
+                    drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -2135,7 +2135,7 @@ namespace VUMeter_for_Windows
                 if (this.m_VUMaxDecibel != value)
                 {
                     this.m_VUMaxDecibel = value;
-                    dandrifDesignMode();
+                    drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
@@ -2154,7 +2154,7 @@ namespace VUMeter_for_Windows
                 if (this.m_VUMinDecibel != value)
                 {
                     this.m_VUMinDecibel = value;
-                dandrifDesignMode();
+                drawGaugebgndAndRefreshifDesignMode();
                 }
             }
         }
