@@ -167,8 +167,8 @@ namespace VUMeter_for_Windows
         private       int       m_NoMatchRedZone2NeedleN = 0;
         private       bool      m_LEDUse = false;
         private       int       m_LEDType = 0;
-        private       bool      m_StroveBGndReflesh = false;
-        private       bool      m_StroveReflesh = false;
+        private       bool      m_StrobeBGndReflesh = false;
+        private       bool      m_StrobeReflesh = false;
 
         private int m_PeakMaxDecibel = 5;
         private int m_PeakMinDecibel = -64;
@@ -483,15 +483,15 @@ namespace VUMeter_for_Windows
         {
             get
             {
-                return this.m_StroveBGndReflesh;
+                return this.m_StrobeBGndReflesh;
             }
             set
             {
-                // m_StroveBGndReflesh is never set true, so every assignment, true or false, marks
+                // m_StrobeBGndReflesh is never set true, so every assignment, true or false, marks
                 // the background for a rebuild and repaints at once.
-                if (! this.m_StroveBGndReflesh)
+                if (! this.m_StrobeBGndReflesh)
                 {
-                    this.m_StroveBGndReflesh = false;
+                    this.m_StrobeBGndReflesh = false;
                     drawGaugeBackground = true;
                     this.Refresh();
                 }
@@ -506,15 +506,15 @@ namespace VUMeter_for_Windows
         {
             get
             {
-                return this.m_StroveReflesh;
+                return this.m_StrobeReflesh;
             }
             set
             {
                 // Same pattern as StrobeBGnd: every assignment repaints needles and lamp over the
                 // cached background, without rebuilding it.
-                if (!this.m_StroveReflesh)
+                if (!this.m_StrobeReflesh)
                 {
-                    this.m_StroveReflesh = false;
+                    this.m_StrobeReflesh = false;
                     this.Refresh();
                 }
             }

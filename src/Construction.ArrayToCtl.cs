@@ -318,7 +318,7 @@ namespace VUMeter_for_Windows
 
             //v1.37 intSendModeBit に頼らない strobe　全部の切り替えは頻繁にしない方がよいので
             int lclPanelNo = PanelNo + 1;
-            procStrove( lclPanelNo, true);
+            procStrobe( lclPanelNo, true);
 
         } // SelectedIndexChanged
     }

@@ -121,7 +121,7 @@ namespace VUMeter_for_Windows
 			tboxpeakThresholdCtl.Text = tbarpeakThresholdCtl.Value.ToString();
 		    ConstData curDat = (ConstData)AryLst.ClassList[meterSelectCtl.SelectedIndex];
 			curDat.peakValue = tbarpeakThresholdCtl.Value;
-			procStrove(DEF_peakThreshold, true);
+			procStrobe(DEF_peakThreshold, true);
 		}
 
 		private void tbarpeakHoldCtl_Scroll(object sender, System.EventArgs e)
@@ -131,7 +131,7 @@ namespace VUMeter_for_Windows
 			curDat.peakHold = tbarpeakHoldCtl.Value;
 			//15ms周期の換算値を事前にカウントしておく
 			peakHold4prcTimerInt = (int)(curDat.peakHold / 15);
-			procStrove(DEF_peakHold, true);
+			procStrobe(DEF_peakHold, true);
 		}
 
 		private void tbarDumpingFactorCtl_Scroll(object sender, System.EventArgs e)
@@ -141,7 +141,7 @@ namespace VUMeter_for_Windows
 			curDat.peakRelease = tbarDumpingFactorCtl.Value;
 			//15ms周期の換算値を事前にカウントしておく
 			peakDump4prcTimerInt = (int)(tbarDumpingFactorCtl.Value * 15 / 10);
-			procStrove(DEF_peakDumpingFactor, true);
+			procStrobe(DEF_peakDumpingFactor, true);
 		}
 
 		public void opacityRateUpDown(int updown)
@@ -169,14 +169,14 @@ namespace VUMeter_for_Windows
 			curDat.opacityRate = val;
 			this.tbaropacityRateCtl.Value = val;
 			this.tboxopacityRateCtl.Text = this.tbaropacityRateCtl.Value.ToString();
-			procStrove(DEF_opacityRate, true);
+			procStrobe(DEF_opacityRate, true);
 		}
 		private void opacityRateCtl_Scroll(object sender, System.EventArgs e)
 		{
 			tboxopacityRateCtl.Text = tbaropacityRateCtl.Value.ToString();
 		    ConstData curDat = (ConstData)AryLst.ClassList[meterSelectCtl.SelectedIndex];
 			curDat.opacityRate = tbaropacityRateCtl.Value;
-			procStrove(DEF_opacityRate, true);
+			procStrobe(DEF_opacityRate, true);
 		}
 		public void scaleRateUpDown(int updown)
 		{
@@ -201,14 +201,14 @@ namespace VUMeter_for_Windows
 			curDat.scaleRate = val;
 			this.tbarScaleRateCtl.Value = val;
 			this.tboxscaleRateCtl.Text = this.tbarScaleRateCtl.Value.ToString();
-			procStrove(DEF_scaleRate, true);
+			procStrobe(DEF_scaleRate, true);
 		}
 		private void scaleRateCtl_Scroll(object sender, System.EventArgs e)
 		{
 			this.tboxscaleRateCtl.Text = this.tbarScaleRateCtl.Value.ToString();
 		    ConstData curDat = (ConstData)AryLst.ClassList[meterSelectCtl.SelectedIndex];
 			curDat.scaleRate = tbarScaleRateCtl.Value;
-			procStrove(DEF_scaleRate, true);
+			procStrobe(DEF_scaleRate, true);
 		}
 		private void btn100Ctl_Click(object sender, System.EventArgs e)
 		{
@@ -238,40 +238,40 @@ namespace VUMeter_for_Windows
 			curDat.sampleCount = (int)this.nUDResponseTimeCtl.Value;
 			// Response time converted to 15 ms periods. For example, 150 becomes 10.
 			ResponseTime4Timer = (int)(curDat.sampleCount / 15);
-			procStrove(DEF_responseTime, true);
+			procStrobe(DEF_responseTime, true);
 		}
 
 		private void nUDNeedle1OmitRateCtl_ValueChanged(object sender, System.EventArgs e)
 		{
 		    ConstData curDat = (ConstData)AryLst.ClassList[meterSelectCtl.SelectedIndex];
 			curDat.Needle1OmitRate = (int)this.nUDNeedle1OmitRateCtl.Value;
-			procStrove(DEF_Needle1OmitRateCtl, true);
+			procStrobe(DEF_Needle1OmitRateCtl, true);
 		}
 		private void nUDNeedle2OmitRateCtl_ValueChanged(object sender, System.EventArgs e)
 		{
 		    ConstData curDat = (ConstData)AryLst.ClassList[meterSelectCtl.SelectedIndex];
 			curDat.Needle2OmitRate = (int)this.nUDNeedle2OmitRateCtl.Value;
-			procStrove(DEF_Needle2OmitRateCtl, true);
+			procStrobe(DEF_Needle2OmitRateCtl, true);
 		}
 
 		private void caseRateCtl_ValueChanged(object sender, System.EventArgs e)
 		{
 		    ConstData curDat = (ConstData)AryLst.ClassList[meterSelectCtl.SelectedIndex];
 			curDat.panelCaseRate = (int)this.panelCaseRateCtl.Value;
-			procStrove(DEF_panelcaseRateCtl, true);
+			procStrobe(DEF_panelcaseRateCtl, true);
 		}
 
 		private void useTransparentCtl_CheckedChanged(object sender, System.EventArgs e)
 		{
 		    ConstData curDat = (ConstData)AryLst.ClassList[meterSelectCtl.SelectedIndex];
-			// procStrove runs only when the flag actually changes, so setting the same state again
+			// procStrobe runs only when the flag actually changes, so setting the same state again
 			// causes no redraw.
 			if(this.useTransparentCtl.CheckState == CheckState.Checked)
 			{
 				if(false == curDat.isTransparent)
 				{
 					curDat.isTransparent = true;
-					procStrove(DEF_useTransparent, true);
+					procStrobe(DEF_useTransparent, true);
 				}
 			}
 			else
@@ -279,7 +279,7 @@ namespace VUMeter_for_Windows
 				if(true == curDat.isTransparent)
 				{
 					curDat.isTransparent = false;
-					procStrove(DEF_useTransparent, true);
+					procStrobe(DEF_useTransparent, true);
 				}
 			}
 		}
@@ -575,7 +575,7 @@ namespace VUMeter_for_Windows
 			curDat.Needle2Width =  (int)this.needle1WidthCtl.Value;
 			this.needle2WidthCtl.Value =  (int)this.needle1WidthCtl.Value;
 			
-			procStrove(DEF_Needle2RadiusCtl, true);
+			procStrobe(DEF_Needle2RadiusCtl, true);
 		}
 
 		private void CopyN2toN1BtnCtl_Click(object sender, System.EventArgs e)
@@ -587,7 +587,7 @@ namespace VUMeter_for_Windows
 			curDat.Needle1Width =  (int)this.needle2WidthCtl.Value;
 			this.needle1WidthCtl.Value =  (int)this.needle2WidthCtl.Value;
 			
-			procStrove(DEF_Needle1RadiusCtl, true);
+			procStrobe(DEF_Needle1RadiusCtl, true);
 		}
 		//LEDアルゴリズム関数
 		private void cBoxLEDAlgCtl_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -597,7 +597,7 @@ namespace VUMeter_for_Windows
 			// index 0 maps to 1.
 			curDat.LEDAlgorithm = (NeedleAlgorithmEnum)(this.cBoxpeakLEDAlgCtl.SelectedIndex+1);
 			LEDAlgorithm = curDat.LEDAlgorithm;
-			procStrove(DEF_LEDAlgorithm, true);
+			procStrobe(DEF_LEDAlgorithm, true);
 		}
 		private void VUDBRangeMaxCtl_ValueChanged(object sender, System.EventArgs e)
 		{
@@ -606,7 +606,7 @@ namespace VUMeter_for_Windows
 			// The value is written to the meter data and also to the live field the running meter
 			// uses.
 			VUdBMaxRange = (int)this.nudVUDBRangeMaxCtl.Value;
-			procStrove(DEF_VUDBRange, true);
+			procStrobe(DEF_VUDBRange, true);
 		}
 
 		private void VUDBRangeMinCtl_ValueChanged(object sender, System.EventArgs e)
@@ -614,7 +614,7 @@ namespace VUMeter_for_Windows
 		    ConstData curDat = (ConstData)AryLst.ClassList[meterSelectCtl.SelectedIndex];
 			curDat.VUdBMinRange = (int)this.nudVUDBRangeMinCtl.Value;
 			VUdBMinRange = (int)this.nudVUDBRangeMinCtl.Value;
-			procStrove(DEF_VUDBRange, true);
+			procStrobe(DEF_VUDBRange, true);
 		}
 
 		private void PeakdBRangeMaxCtl_ValueChanged(object sender, System.EventArgs e)
@@ -622,7 +622,7 @@ namespace VUMeter_for_Windows
 		    ConstData curDat = (ConstData)AryLst.ClassList[meterSelectCtl.SelectedIndex];
 			curDat.PeakdBMaxRange = (int)this.nudPeakRangeMaxCtl.Value;
 			PeakdBMaxRange = (int)this.nudPeakRangeMaxCtl.Value;
-			procStrove(DEF_PeakDBRange, true);
+			procStrobe(DEF_PeakDBRange, true);
 		}
 
 		private void PeakdBRangeMinCtl_ValueChanged(object sender, System.EventArgs e)
@@ -630,7 +630,7 @@ namespace VUMeter_for_Windows
 		    ConstData curDat = (ConstData)AryLst.ClassList[meterSelectCtl.SelectedIndex];
 			curDat.PeakdBMinRange = (int)this.nudPeakRangeMinCtl.Value;
 			PeakdBMinRange = (int)this.nudPeakRangeMinCtl.Value;
-			procStrove(DEF_PeakDBRange, true);
+			procStrobe(DEF_PeakDBRange, true);
 		}
 
 		private void nudLevelOffsetCtl_ValueChanged(object sender, System.EventArgs e)
@@ -638,7 +638,7 @@ namespace VUMeter_for_Windows
 		    ConstData curDat = (ConstData)AryLst.ClassList[meterSelectCtl.SelectedIndex];
 			curDat.dBLevelOffset = (double)this.nudLevelOffsetCtl.Value;
 			this.dBLevelOffset = (double)this.nudLevelOffsetCtl.Value;
-			procStrove(DEF_dBLevelOffset, true);
+			procStrobe(DEF_dBLevelOffset, true);
 		}
 
 		private void btnSelectFontCtl_Click(object sender, System.EventArgs e)
@@ -664,7 +664,7 @@ namespace VUMeter_for_Windows
 			    {
 				    curDat.GaugeFont = FontDialog1.Font;
 					tboxSelectFontCtl.Text = curDat.GaugeFont.Name + "," + curDat.GaugeFont.Size.ToString() + "," + curDat.GaugeFont.Style.ToString();
-					procStrove(DEF_GaugeDraw, true);
+					procStrobe(DEF_GaugeDraw, true);
 			    }
 			}
             catch (Exception a)
@@ -680,7 +680,7 @@ namespace VUMeter_for_Windows
 		    if(ColorSetCommon(ColorPickDlg.ColorPickItemEnum.REDZONE1, ref this.Needle1RedZoneColorCtl))
 		    {
 		        curDat.Gauge1RedZoneColor = this.Needle1RedZoneColorCtl.BackColor;
-		        procStrove(DEF_GaugeDraw, true);
+		        procStrobe(DEF_GaugeDraw, true);
 		    }
 		}
 		private void Needle2RedZoneColorCtl_Click(object sender, System.EventArgs e)
@@ -689,7 +689,7 @@ namespace VUMeter_for_Windows
 		    if(ColorSetCommon(ColorPickDlg.ColorPickItemEnum.REDZONE2, ref this.Needle2RedZoneColorCtl))
 		    {
 		        curDat.Gauge2RedZoneColor = this.Needle2RedZoneColorCtl.BackColor;
-		        procStrove(DEF_GaugeDraw, true);
+		        procStrobe(DEF_GaugeDraw, true);
 		    }
 		}
 		private void Needle1GaugeColorCtl_Click(object sender, System.EventArgs e)
@@ -698,7 +698,7 @@ namespace VUMeter_for_Windows
 		    if(ColorSetCommon(ColorPickDlg.ColorPickItemEnum.GAUGE1, ref this.Needle1GaugeColorCtl))
 		    {
 		        curDat.Gauge1Color = this.Needle1GaugeColorCtl.BackColor;
-		        procStrove(DEF_GaugeDraw, true);
+		        procStrobe(DEF_GaugeDraw, true);
 		    }
 		}
 		private void Needle2GaugeColorCtl_Click(object sender, System.EventArgs e)
@@ -707,7 +707,7 @@ namespace VUMeter_for_Windows
 		    if(ColorSetCommon(ColorPickDlg.ColorPickItemEnum.GAUGE2, ref this.Needle2GaugeColorCtl))
 		    {
 			    curDat.Gauge2Color = this.Needle2GaugeColorCtl.BackColor;
-		        procStrove(DEF_GaugeDraw, true);
+		        procStrobe(DEF_GaugeDraw, true);
 		    }
 		}
 
@@ -717,7 +717,7 @@ namespace VUMeter_for_Windows
 		    if(ColorSetCommon(ColorPickDlg.ColorPickItemEnum.FONT1, ref this.Needle1GaugeFontColorCtl))
 		    {
 			    curDat.Needle1GaugeFontColor = this.Needle1GaugeFontColorCtl.BackColor;
-		        procStrove(DEF_GaugeDraw, true);
+		        procStrobe(DEF_GaugeDraw, true);
 		    }
 		}
 		private void SelectFontColor2Ctl_Click(object sender, System.EventArgs e)
@@ -726,7 +726,7 @@ namespace VUMeter_for_Windows
 		    if(ColorSetCommon(ColorPickDlg.ColorPickItemEnum.FONT2, ref this.Needle2GaugeFontColorCtl))
 		    {
 			    curDat.Needle2GaugeFontColor = this.Needle2GaugeFontColorCtl.BackColor;
-		        procStrove(DEF_GaugeDraw, true);
+		        procStrobe(DEF_GaugeDraw, true);
 		    }
 		}
 
@@ -743,7 +743,7 @@ namespace VUMeter_for_Windows
 
 			curDat.Gauge2RedZoneColor = curDat.Gauge1RedZoneColor;
 			this.Needle2RedZoneColorCtl.BackColor = this.Needle1RedZoneColorCtl.BackColor;
-			procStrove(DEF_GaugeDraw, true);
+			procStrobe(DEF_GaugeDraw, true);
 		}
 
 		private void CopyG2toG1BtnCtl_Click(object sender, System.EventArgs e)
@@ -757,7 +757,7 @@ namespace VUMeter_for_Windows
 
 			curDat.Gauge1RedZoneColor = curDat.Gauge2RedZoneColor;
 			this.Needle1RedZoneColorCtl.BackColor = this.Needle2RedZoneColorCtl.BackColor;
-			procStrove(DEF_GaugeDraw, true);
+			procStrobe(DEF_GaugeDraw, true);
 		}
 
 		//座標系がCommonからLR系,UD系をCommonに変更する場合と、
@@ -836,7 +836,7 @@ namespace VUMeter_for_Windows
 			SizePanelY = (int)(0.5 + (float)currentBitmapPanel.Height * ImageShrinkRate);
 			//補間位置のリセット
 			ResetApxIdx();
-			procStrove(DEF_PanelTypeCtl, true);
+			procStrobe(DEF_PanelTypeCtl, true);
 		}
 
 		//Rチャネルの回転方向がLチャネルの回転方向とことなるならtrue

@@ -19,49 +19,49 @@ namespace VUMeter_for_Windows
 			{
 				meterSelectCtl.Items[PanelNo] = text;
 			}
-			procStrove(DEF_MeterName, true);
+			procStrobe(DEF_MeterName, true);
 		}
 
 		private void needle1InUseCkCtl_CheckedChanged(object sender, System.EventArgs e)
 		{
 			ConstData curDat = (ConstData)AryLst.ClassList[meterSelectCtl.SelectedIndex];
 			curDat.Needle1Use = (needle1InUseCkCtl.CheckState == CheckState.Checked);
-			procStrove(DEF_GaugeDraw, true);
+			procStrobe(DEF_GaugeDraw, true);
 		}
 
 		private void needle2InUseCkCtl_CheckedChanged(object sender, System.EventArgs e)
 		{
 			ConstData curDat = (ConstData)AryLst.ClassList[meterSelectCtl.SelectedIndex];
 			curDat.Needle2Use = (needle2InUseCkCtl.CheckState == CheckState.Checked);
-			procStrove(DEF_GaugeDraw, true);
+			procStrobe(DEF_GaugeDraw, true);
 		}
 
 		private void needle1RadiusCtl_ValueChanged(object sender, System.EventArgs e)
 		{
 			ConstData curDat = (ConstData)AryLst.ClassList[meterSelectCtl.SelectedIndex];
 			curDat.Needle1Radius = (int)needle1RadiusCtl.Value;
-			procStrove(DEF_Needle1RadiusCtl, true);
+			procStrobe(DEF_Needle1RadiusCtl, true);
 		}
 
 		private void needle2RadiusCtl_ValueChanged(object sender, System.EventArgs e)
 		{
 			ConstData curDat = (ConstData)AryLst.ClassList[meterSelectCtl.SelectedIndex];
 			curDat.Needle2Radius = (int)needle2RadiusCtl.Value;
-			procStrove(DEF_Needle2RadiusCtl, true);
+			procStrobe(DEF_Needle2RadiusCtl, true);
 		}
 
 		private void needle1WidthCtl_ValueChanged(object sender, System.EventArgs e)
 		{
 			ConstData curDat = (ConstData)AryLst.ClassList[meterSelectCtl.SelectedIndex];
 			curDat.Needle1Width = (int)needle1WidthCtl.Value;
-			procStrove(DEF_Needle1RadiusCtl, true);
+			procStrobe(DEF_Needle1RadiusCtl, true);
 		}
 
 		private void needle2WidthCtl_ValueChanged(object sender, System.EventArgs e)
 		{
 			ConstData curDat = (ConstData)AryLst.ClassList[meterSelectCtl.SelectedIndex];
 			curDat.Needle2Width = (int)needle2WidthCtl.Value;
-			procStrove(DEF_Needle2RadiusCtl, true);
+			procStrobe(DEF_Needle2RadiusCtl, true);
 		}
 
 		private void needle1TypeCtl_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -70,7 +70,7 @@ namespace VUMeter_for_Windows
 			ConstData curDat = (ConstData)AryLst.ClassList[PanelNo];
 			curDat.Needle1Type = NeedleTypeItems[needle1TypeCtl.SelectedIndex];
 			nUDNeedle1OmitRateCtl.Enabled = isEnableOmitRate(PanelNo, curDat.Needle1Type);
-			procStrove(DEF_GaugeDraw, true);
+			procStrobe(DEF_GaugeDraw, true);
 		}
 
 		private void needle2TypeCtl_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -79,7 +79,7 @@ namespace VUMeter_for_Windows
 			ConstData curDat = (ConstData)AryLst.ClassList[PanelNo];
 			curDat.Needle2Type = NeedleTypeItems[needle2TypeCtl.SelectedIndex];
 			nUDNeedle2OmitRateCtl.Enabled = isEnableOmitRate(PanelNo, curDat.Needle2Type);
-			procStrove(DEF_GaugeDraw, true);
+			procStrobe(DEF_GaugeDraw, true);
 		}
 
 		// コンボのインデックス + 1 がアルゴリズム (NONE は選択なし)
@@ -88,7 +88,7 @@ namespace VUMeter_for_Windows
 			ConstData curDat = (ConstData)AryLst.ClassList[meterSelectCtl.SelectedIndex];
 			curDat.Needle1Algorithm = (NeedleAlgorithmEnum)(cBoxNeedle1AlgCtl.SelectedIndex + 1);
 			Needle1Algorithm = curDat.Needle1Algorithm;
-			procStrove(DEF_GaugeDraw, true);
+			procStrobe(DEF_GaugeDraw, true);
 		}
 
 		private void cBoxNeedle2AlgCtl_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -96,7 +96,7 @@ namespace VUMeter_for_Windows
 			ConstData curDat = (ConstData)AryLst.ClassList[meterSelectCtl.SelectedIndex];
 			curDat.Needle2Algorithm = (NeedleAlgorithmEnum)(cBoxNeedle2AlgCtl.SelectedIndex + 1);
 			Needle2Algorithm = curDat.Needle2Algorithm;
-			procStrove(DEF_GaugeDraw, true);
+			procStrobe(DEF_GaugeDraw, true);
 		}
 
 		// 針の色を変えたら、中心はそれに合う色にする
@@ -108,7 +108,7 @@ namespace VUMeter_for_Windows
 				curDat.Needle1Color = needle1ColorBtnCtl.BackColor;
 				curDat.Needle1CenterColor = CalcNeedleCenterColor(curDat.Needle1Color);
 				needle1CenterColorBtnCtl.BackColor = curDat.Needle1CenterColor;
-				procStrove(DEF_GaugeDraw, true);
+				procStrobe(DEF_GaugeDraw, true);
 			}
 		}
 
@@ -120,7 +120,7 @@ namespace VUMeter_for_Windows
 				curDat.Needle2Color = needle2ColorBtnCtl.BackColor;
 				curDat.Needle2CenterColor = CalcNeedleCenterColor(curDat.Needle2Color);
 				needle2CenterColorBtnCtl.BackColor = curDat.Needle2CenterColor;
-				procStrove(DEF_Needle2ColorCtl, true);
+				procStrobe(DEF_Needle2ColorCtl, true);
 			}
 		}
 
@@ -130,7 +130,7 @@ namespace VUMeter_for_Windows
 			if (ColorSetCommon(ColorPickDlg.ColorPickItemEnum.CENTER1, ref needle1CenterColorBtnCtl))
 			{
 				curDat.Needle1CenterColor = needle1CenterColorBtnCtl.BackColor;
-				procStrove(DEF_GaugeDraw, true);
+				procStrobe(DEF_GaugeDraw, true);
 			}
 		}
 
@@ -140,7 +140,7 @@ namespace VUMeter_for_Windows
 			if (ColorSetCommon(ColorPickDlg.ColorPickItemEnum.CENTER2, ref needle2CenterColorBtnCtl))
 			{
 				curDat.Needle2CenterColor = needle2CenterColorBtnCtl.BackColor;
-				procStrove(DEF_GaugeDraw, true);
+				procStrobe(DEF_GaugeDraw, true);
 			}
 		}
 
@@ -148,63 +148,63 @@ namespace VUMeter_for_Windows
 		{
 			ConstData curDat = (ConstData)AryLst.ClassList[meterSelectCtl.SelectedIndex];
 			curDat.BaseArcStart = (int)baseArcStartCtl.Value;
-			procStrove(DEF_GaugeDraw, true);
+			procStrobe(DEF_GaugeDraw, true);
 		}
 
 		private void baseArcSweepCtl_ValueChanged(object sender, System.EventArgs e)
 		{
 			ConstData curDat = (ConstData)AryLst.ClassList[meterSelectCtl.SelectedIndex];
 			curDat.BaseArcSweep = (int)baseArcSweepCtl.Value;
-			procStrove(DEF_GaugeDraw, true);
+			procStrobe(DEF_GaugeDraw, true);
 		}
 
 		private void needleCenterXCtl_ValueChanged(object sender, System.EventArgs e)
 		{
 			ConstData curDat = (ConstData)AryLst.ClassList[meterSelectCtl.SelectedIndex];
 			curDat.Center_x = (int)needleCenterXCtl.Value;
-			procStrove(DEF_GaugeDraw, true);
+			procStrobe(DEF_GaugeDraw, true);
 		}
 
 		private void needleCenterYCtl_ValueChanged(object sender, System.EventArgs e)
 		{
 			ConstData curDat = (ConstData)AryLst.ClassList[meterSelectCtl.SelectedIndex];
 			curDat.Center_y = (int)needleCenterYCtl.Value;
-			procStrove(DEF_GaugeDraw, true);
+			procStrobe(DEF_GaugeDraw, true);
 		}
 
 		private void peakLEDInUseCkCtl_CheckedChanged(object sender, System.EventArgs e)
 		{
 			ConstData curDat = (ConstData)AryLst.ClassList[meterSelectCtl.SelectedIndex];
 			curDat.pLEDInUse = (peakLEDInUseCkCtl.CheckState == CheckState.Checked);
-			procStrove(DEF_GaugeDraw, true);
+			procStrobe(DEF_GaugeDraw, true);
 		}
 
 		private void peakLEDTypeCtl_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			ConstData curDat = (ConstData)AryLst.ClassList[meterSelectCtl.SelectedIndex];
 			curDat.PeakLevelIndType = peakLEDTypeCtl.SelectedIndex;
-			procStrove(DEF_GaugeDraw, true);
+			procStrobe(DEF_GaugeDraw, true);
 		}
 
 		private void peakLEDXCtl_ValueChanged(object sender, System.EventArgs e)
 		{
 			ConstData curDat = (ConstData)AryLst.ClassList[meterSelectCtl.SelectedIndex];
 			curDat.PeakLevelInd_x = (int)peakLEDXCtl.Value;
-			procStrove(DEF_GaugeDraw, true);
+			procStrobe(DEF_GaugeDraw, true);
 		}
 
 		private void peakLEDYCtl_ValueChanged(object sender, System.EventArgs e)
 		{
 			ConstData curDat = (ConstData)AryLst.ClassList[meterSelectCtl.SelectedIndex];
 			curDat.PeakLevelInd_y = (int)peakLEDYCtl.Value;
-			procStrove(DEF_GaugeDraw, true);
+			procStrobe(DEF_GaugeDraw, true);
 		}
 
 		private void peakLEDSizeCtl_ValueChanged(object sender, System.EventArgs e)
 		{
 			ConstData curDat = (ConstData)AryLst.ClassList[meterSelectCtl.SelectedIndex];
 			curDat.PeakLevelInd_size = (int)peakLEDSizeCtl.Value;
-			procStrove(DEF_GaugeDraw, true);
+			procStrobe(DEF_GaugeDraw, true);
 		}
 
 		private void peakLEDONcolorCtl_Click(object sender, System.EventArgs e)
@@ -213,7 +213,7 @@ namespace VUMeter_for_Windows
 			if (ColorSetCommon(ColorPickDlg.ColorPickItemEnum.LEDON, ref peakLEDONcolorCtl))
 			{
 				curDat.PeakIndicatorOnColor = peakLEDONcolorCtl.BackColor;
-				procStrove(DEF_GaugeDraw, true);
+				procStrobe(DEF_GaugeDraw, true);
 			}
 		}
 
@@ -223,7 +223,7 @@ namespace VUMeter_for_Windows
 			if (ColorSetCommon(ColorPickDlg.ColorPickItemEnum.LEDOFF, ref peakLEDOFFcolorCtl))
 			{
 				curDat.PeakIndicatorOffColor = peakLEDOFFcolorCtl.BackColor;
-				procStrove(DEF_GaugeDraw, true);
+				procStrobe(DEF_GaugeDraw, true);
 			}
 		}
 
@@ -233,7 +233,7 @@ namespace VUMeter_for_Windows
 			if (ColorSetCommon(ColorPickDlg.ColorPickItemEnum.LEDEDGE, ref peakLEDEdgecolorCtl))
 			{
 				curDat.PeakIndicatorFrameColor = peakLEDEdgecolorCtl.BackColor;
-				procStrove(DEF_GaugeDraw, true);
+				procStrobe(DEF_GaugeDraw, true);
 			}
 		}
 

@@ -58,7 +58,7 @@ namespace VUMeter_for_Windows
             int mode = DEF_gaugeInUseCkCtl;
 
             //v1.37 intSendModeBit に頼らない strobe　全部の切り替えは頻繁にしない方がよいので
-            procStrove(mode, true);
+            procStrobe(mode, true);
         }
         /// <summary> IDXｲﾝﾃﾞｯｸｽの
         ///  
@@ -214,7 +214,7 @@ namespace VUMeter_for_Windows
             xcurDat.RotateDirectionRch = toRotateDirPatternEnumRch(cBoxCWCCWCtl.SelectedIndex);
 
             //v1.37 intSendModeBit に頼らない strobe　全部の切り替えは頻繁にしない方がよいので
-            procStrove(DEF_rotateDirectionCtl, true);
+            procStrobe(DEF_rotateDirectionCtl, true);
         }
         /// <summary>
         /// 対象パターンを先頭から処理するようインデックスを設定
@@ -418,7 +418,7 @@ namespace VUMeter_for_Windows
 
             //v1.37 intSendModeBit に頼らない strobe　全部の切り替えは頻繁にしない方がよいので
             int lclPanelNo = DEF_initApproximate;  // 
-            procStrove(lclPanelNo, true);
+            procStrobe(lclPanelNo, true);
 
             return;
         }
@@ -600,7 +600,7 @@ namespace VUMeter_for_Windows
             SizePanelY = (int)(0.5 + currentBitmapPanel.Height * ImageShrinkRate);
             
             //初期設定
-            procStrove(PanelNo + 1,true);
+            procStrobe(PanelNo + 1,true);
             SetifSaveButtonEnable();
         }
     }

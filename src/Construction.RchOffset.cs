@@ -156,7 +156,7 @@ namespace VUMeter_for_Windows
 		{
 			ResetRchOffset();
 			// One redraw after all six offsets are cleared.
-			procStrove(DEF_baseArcStartRchCtl, true);
+			procStrobe(DEF_baseArcStartRchCtl, true);
 		}
 
 		#endregion
@@ -176,7 +176,7 @@ namespace VUMeter_for_Windows
 			else if( tmpval < -179 )
 				baseArcStartRchOfsCtl.Value = (tmpval = 180);
 			cdata.BaseArcStartRchOfs = tmpval;
-			procStrove(DEF_baseArcStartRchCtl, true);
+			procStrobe(DEF_baseArcStartRchCtl, true);
 		}
 
 		private void baseArcSweepRchOfsCtl_ValueChanged(object sender, System.EventArgs e)
@@ -191,7 +191,7 @@ namespace VUMeter_for_Windows
 			else if( tmpval < -179 )
 				baseArcSweepRchOfsCtl.Value = (tmpval = 180);
 			cdata.BaseArcSweepRchOfs = tmpval;
-			procStrove(DEF_baseArcSweepRchCtl, true);
+			procStrobe(DEF_baseArcSweepRchCtl, true);
 		}
 
 		private void needleCenterXRchCtl_ValueChanged(object sender, System.EventArgs e)
@@ -199,7 +199,7 @@ namespace VUMeter_for_Windows
 			int tmp_indx = meterSelectCtl.SelectedIndex;
 			ConstData cdata = (ConstData)AryLst.ClassList[tmp_indx];
 			cdata.Center_xRchOfs = (int)needleCenterXRchOfsCtl.Value;
-			procStrove(DEF_needleCenterXRchCtl, true);
+			procStrobe(DEF_needleCenterXRchCtl, true);
 		}
 
 		private void needleCenterYRchCtl_ValueChanged(object sender, System.EventArgs e)
@@ -207,7 +207,7 @@ namespace VUMeter_for_Windows
 			int tmp_indx = meterSelectCtl.SelectedIndex;
 			ConstData cdata = (ConstData)AryLst.ClassList[tmp_indx];
 			cdata.Center_yRchOfs = (int)needleCenterYRchOfsCtl.Value;
-			procStrove(DEF_needleCenterYRchCtl, true);
+			procStrobe(DEF_needleCenterYRchCtl, true);
 		}
 
 		private void btnpLEDUpRchCtl_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
@@ -348,7 +348,7 @@ namespace VUMeter_for_Windows
 			else if( tmpval < 0 )
 				ScaleNumbersAngleCtl.Value = (tmpval = 360);
 			cdata.ScaleNumbersAngle = (int)ScaleNumbersAngleCtl.Value;
-			procStrove(DEF_FontAngleCtl, true);
+			procStrobe(DEF_FontAngleCtl, true);
 		}
 		
 		private void peakLEDXRchOfsCtl_ValueChanged(object sender, System.EventArgs e)
@@ -356,7 +356,7 @@ namespace VUMeter_for_Windows
 			int tmp_indx = meterSelectCtl.SelectedIndex;
 			ConstData cdata = (ConstData)AryLst.ClassList[tmp_indx];
 			cdata.PeakLevelInd_xRchOfs = (int)peakLEDXRchOfsCtl.Value;
-			procStrove(DEF_peakLEDXRchCtl, true);
+			procStrobe(DEF_peakLEDXRchCtl, true);
 		}
 		
 		private void peakLEDYRchOfsCtl_ValueChanged(object sender, System.EventArgs e)
@@ -364,7 +364,7 @@ namespace VUMeter_for_Windows
 			int tmp_indx = meterSelectCtl.SelectedIndex;
 			ConstData cdata = (ConstData)AryLst.ClassList[tmp_indx];
 			cdata.PeakLevelInd_yRchOfs = (int)peakLEDYRchOfsCtl.Value;
-			procStrove(DEF_peakLEDYRchCtl, true);
+			procStrobe(DEF_peakLEDYRchCtl, true);
 		}
 		
 		/// <summary>
@@ -394,7 +394,7 @@ namespace VUMeter_for_Windows
 			// web.
 			SignalSelect = cdata.SignalSelect;
 			checkWebReady(cdata.SignalSelect, cdata.ServerURL);
-			procStrove(DEF_SignalSourceCtl, true);
+			procStrobe(DEF_SignalSourceCtl, true);
 		}
 		
 		private void cBoxTextFlagCtl_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -403,7 +403,7 @@ namespace VUMeter_for_Windows
 			ConstData cdata = (ConstData)AryLst.ClassList[tmp_indx];
 			
 			cdata.LevelTextSign = toLevelTextSignSelectEnum(cBoxTextFlagCtl.SelectedIndex);
-			procStrove(DEF_LevelTextSignCtl, true);
+			procStrobe(DEF_LevelTextSignCtl, true);
 		}
 		
 		private bool iscorrctURI(string url)
@@ -449,7 +449,7 @@ namespace VUMeter_for_Windows
 				cdata.ServerURL = ServerURLCtl.Text;
 				Form1.cWebClient.SvrURL = ServerURLCtl.Text;
 				checkWebReady(cdata.SignalSelect, cdata.ServerURL);
-				procStrove(DEF_ServerURL, true);
+				procStrobe(DEF_ServerURL, true);
 			}else{
 				MessageOut(2, "input Correct URL.", 200);
 			}
@@ -464,7 +464,7 @@ namespace VUMeter_for_Windows
 			cdata.ServerDelay = (int)HTTPDelayUpDCtl.Value;
 			ServerDelay = (int)HTTPDelayUpDCtl.Value;
 			setWebFrameCount();
-			procStrove(DEF_ServerDelay, true);
+			procStrobe(DEF_ServerDelay, true);
 		}
 		
 		private void nUDWebSampleCntCtl_ValueChanged(object sender, System.EventArgs e)
@@ -475,7 +475,7 @@ namespace VUMeter_for_Windows
 			cdata.WebSampleCount = (int)nUDWebSampleCntCtl.Value;
 			WebSampleCount = (int)nUDWebSampleCntCtl.Value;
 			setWebSampleCount();
-			procStrove(DEF_WebSampleCount, true);
+			procStrobe(DEF_WebSampleCount, true);
 		}
 		#endregion event
 		

@@ -107,7 +107,7 @@ namespace VUMeter_for_Windows
 		#endregion
 
 		#region 定数
-		// procStrove の要求コード: 1000 未満は「メーター (値 - 1) を表示」
+		// procStrobe の要求コード: 1000 未満は「メーター (値 - 1) を表示」
 		private const int DEF_MeterName = 1051;
 		private const int DEF_responseTime = 1063;
 		private const int DEF_peakThreshold = 1170;
@@ -327,7 +327,7 @@ namespace VUMeter_for_Windows
 		/// <summary>
 		/// Form1 への要求。isStrobe が false のときは Form1 側で反映済み。
 		/// </summary>
-		public void procStrove(int mode, bool isStrobe)
+		public void procStrobe(int mode, bool isStrobe)
 		{
 			if (m_DisableStrobe)
 			{
@@ -822,7 +822,7 @@ namespace VUMeter_for_Windows
 			{
 				MessageOut(1, "Read " + fileName, 100);
 			}
-			procStrove(DEF_GaugeDraw, true);
+			procStrobe(DEF_GaugeDraw, true);
 			return 1;
 		}
 		#endregion

@@ -2165,7 +2165,7 @@ namespace VUMeter_for_Windows
 			
 			curDat = (ConstData)consDlg.AryLst.ClassList[vumode];
 			curDat.isHorizon = !curDat.isHorizon;
-			consDlg.procStrove(1176, false);
+			consDlg.procStrobe(1176, false);
 			
 			ReWriteMeter(vumode);
 			
@@ -2185,7 +2185,7 @@ namespace VUMeter_for_Windows
 			curDat = (ConstData)consDlg.AryLst.ClassList[vumode];
 			curDat.isTopmost = !curDat.isTopmost;
 			TopMost = curDat.isTopmost;
-			consDlg.procStrove(1177, false);
+			consDlg.procStrobe(1177, false);
 			alwaysOnTopToolStripMenuItem.Checked = curDat.isTopmost;
 		}
 
@@ -2315,7 +2315,7 @@ namespace VUMeter_for_Windows
 			locateFormDlg(ref myX, ref myY, Size);
 			curDat.location = new Point(myX, myY);
 			Location = new Point(myX, myY);
-			consDlg.procStrove(1175, false);
+			consDlg.procStrobe(1175, false);
 			locateConsDlg();
 					
 			return(true);
@@ -2419,7 +2419,7 @@ namespace VUMeter_for_Windows
 				if( !(Location.X > myVp.Left) )return;
 				if( !((Location.X + Size.Width) < myVp.Right) )return;
 				curDat.location = Location;
-				consDlg.procStrove(1175, false);
+				consDlg.procStrobe(1175, false);
 			}
 		}
 
