@@ -24,7 +24,7 @@ namespace VUMeter_for_Windows
         private System.Windows.Forms.GroupBox grpBoxLEDCtl;
         private System.Windows.Forms.Button btnColorDlgCtl;
 
-        private string isItem(ColorPickItemEnum item)
+        private string ItemName(ColorPickItemEnum item)
         {
             switch (item)
             {
@@ -67,12 +67,12 @@ namespace VUMeter_for_Windows
         private Color RvsColor(Color org)
         {
             int iRvsClr = org.ToArgb();
-            int iB = (iRvsClr >> 16) & 0xFF;
+            int iR = (iRvsClr >> 16) & 0xFF;
             int iG = (iRvsClr >> 8) & 0xFF;
-            int iR = iRvsClr & 0xFF;
+            int iB = iRvsClr & 0xFF;
             // The result is rebuilt from zero, so only the "below 128" branches add bits.
             iRvsClr = 0;
-            if (iB < 128)
+            if (iR < 128)
                 iRvsClr |= 0xFF0000;
             else
                 iRvsClr &= 0xFFFF;
@@ -80,7 +80,7 @@ namespace VUMeter_for_Windows
                 iRvsClr |= 0xFF00;
             else
                 iRvsClr &= 0xFF00FF;
-            if (iR < 128)
+            if (iB < 128)
                 iRvsClr |= 0xFF;
             else
                 iRvsClr &= 0xFFFF00;
@@ -99,10 +99,10 @@ namespace VUMeter_for_Windows
             // ToArgb packs the colour as AARRGGBB, so the shifts below read bits 16-23, 8-15 and
             // 0-7 in that order.
             int iClr = BaseColor.ToArgb();
-            int iB = (iClr >> 16) & 0xFF;
+            int iR = (iClr >> 16) & 0xFF;
             int iG = (iClr >> 8) & 0xFF;
-            int iR = iClr & 0xFF;
-            if (iB < 128)
+            int iB = iClr & 0xFF;
+            if (iR < 128)
                 iClr = iClr + 0x300000;
             else
                 iClr = iClr - 0x300000;
@@ -110,7 +110,7 @@ namespace VUMeter_for_Windows
                 iClr = iClr + 0x3000;
             else
                 iClr = iClr - 0x3000;
-            if (iR < 128)
+            if (iB < 128)
                 iClr = iClr + 0x30;
             else
                 iClr = iClr - 0x30;
@@ -285,9 +285,9 @@ namespace VUMeter_for_Windows
         {
             this.Left = m_DlgPos.X;
             this.Top = m_DlgPos.Y;
-            // For an item outside the enum, isItem gives an empty string and the title reads
+            // For an item outside the enum, ItemName gives an empty string and the title reads
             // "Color PickUp ()".
-            this.Text = "Color PickUp (" + isItem(m_Item) + ")";
+            this.Text = "Color PickUp (" + ItemName(m_Item) + ")";
             SPCurStnCtl.BackgroundImage = VUMeter_for_Windows.Properties.Resources.SPCurImg;
             SPCurStnCtl.BackgroundImageLayout = ImageLayout.Center;
             SPCurStnCtl.BackColor = SystemColors.Control;
