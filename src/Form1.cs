@@ -248,7 +248,7 @@ namespace VUMeter_for_Windows
 			Color myBackColor = Color.White;
 
 
-			consDlg.MessageOut(2, "", DEF_ScaleFactor);			
+			consDlg.MessageOut(2, "", 100);			
 
 			BackColor = myBackColor;
 			gaugeLch.BackColor = myBackColor;
@@ -634,8 +634,8 @@ namespace VUMeter_for_Windows
 				int baseR2;
 				// Scale ring radii are measured from 10 inside the needle length, and the tick
 				// marks and red zones are laid out as offsets from there.
-				baseR = GetShrinkVal(curDat.Needle1Radius - DEF_MaxUserMenuCount);
-				baseR2 = GetShrinkVal(curDat.Needle2Radius - DEF_MaxUserMenuCount);
+				baseR = GetShrinkVal(curDat.Needle1Radius - 10);
+				baseR2 = GetShrinkVal(curDat.Needle2Radius - 10);
 
 				int MyAutoNeedle1RedZoneInnerRadius = GetScaleVal(baseR);
 				int MyAutoNeedle1RedZoneOuterRadius = GetScaleVal(baseR+10);
@@ -2355,53 +2355,52 @@ namespace VUMeter_for_Windows
 
 		private void const001ToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			// DEF_MaxUserMenuCount - 10 is 0, so items 1..10 map to modes 3..12.
-			UserMeterSelectProc(DEF_MaxUserMenuCount-10+0+DEF_UserModeBase);
+			UserMeterSelectProc(DEF_UserModeBase+0);
 		}
 
 		private void const002ToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			UserMeterSelectProc(DEF_MaxUserMenuCount-10+1+DEF_UserModeBase);
+			UserMeterSelectProc(DEF_UserModeBase+1);
 		}
 
 		private void const003ToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			UserMeterSelectProc(DEF_MaxUserMenuCount-10+2+DEF_UserModeBase);
+			UserMeterSelectProc(DEF_UserModeBase+2);
 		}
 
 		private void const004ToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			UserMeterSelectProc(DEF_MaxUserMenuCount-10+3+DEF_UserModeBase);
+			UserMeterSelectProc(DEF_UserModeBase+3);
 		}
 
 		private void const005ToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			UserMeterSelectProc(DEF_MaxUserMenuCount-10+4+DEF_UserModeBase);
+			UserMeterSelectProc(DEF_UserModeBase+4);
 		}
 
 		private void const006ToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			UserMeterSelectProc(DEF_MaxUserMenuCount-10+5+DEF_UserModeBase);
+			UserMeterSelectProc(DEF_UserModeBase+5);
 		}
 
 		private void const007ToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			UserMeterSelectProc(DEF_MaxUserMenuCount-10+6+DEF_UserModeBase);
+			UserMeterSelectProc(DEF_UserModeBase+6);
 		}
 
 		private void const008ToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			UserMeterSelectProc(DEF_MaxUserMenuCount-10+7+DEF_UserModeBase);
+			UserMeterSelectProc(DEF_UserModeBase+7);
 		}
 
 		private void const009ToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			UserMeterSelectProc(DEF_MaxUserMenuCount-10+8+DEF_UserModeBase);
+			UserMeterSelectProc(DEF_UserModeBase+8);
 		}
 
 		private void const010ToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			UserMeterSelectProc(DEF_MaxUserMenuCount-10+9+DEF_UserModeBase);
+			UserMeterSelectProc(DEF_UserModeBase+9);
 		}
 
 		/// <summary>
