@@ -108,13 +108,13 @@ namespace VUMeter_for_Windows
 
 		#region 定数
 		// procStrobe の要求コード: 1000 未満は「メーター (値 - 1) を表示」
-		private const int DEF_MeterName = 1051;
-		private const int DEF_responseTime = 1063;
-		private const int DEF_peakThreshold = 1170;
-		private const int DEF_peakHold = 1171;
-		private const int DEF_peakDumpingFactor = 1172;
-		private const int DEF_opacityRate = 1173;
-		private const int DEF_scaleRate = 1174;
+		public const int DEF_MeterName = 1051;
+		public const int DEF_responseTime = 1063;
+		public const int DEF_peakThreshold = 1170;
+		public const int DEF_peakHold = 1171;
+		public const int DEF_peakDumpingFactor = 1172;
+		public const int DEF_opacityRate = 1173;
+		public const int DEF_scaleRate = 1174;
 		// 以下は Form1 でメーターを再描画させる
 		private const int DEF_gaugeInUseCkCtl = 1100;
 		private const int DEF_rotateDirectionCtl = 1101;

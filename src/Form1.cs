@@ -261,7 +261,7 @@ namespace VUMeter_for_Windows
 			gaugeLch.Value2 = 0;
 			gaugeRch.Value2 = 0;
 
-			timer1.Interval=15;
+			timer1.Interval=CONSTFormTimerInterval;
 			timer1.Enabled=true;
 			precTimer = new System.Timers.Timer();
 			precTimer.Enabled = true;
@@ -1411,31 +1411,31 @@ namespace VUMeter_for_Windows
 		{
 			prcTim_hit100 = false;
 
-			if(isCalcSignal[0]){
+			if(isCalcSignal[(int)signalType.VU]){
 				FillList(ref LchVUList, ref RchVUList, (int)10000);
 				LchVUGaugex100=RchVUGaugex100= (int)10000;
 			}
 			
-			if(isCalcSignal[1]){
+			if(isCalcSignal[(int)signalType.RMS]){
 				FillList(ref LchRMSList, ref RchRMSList, (int)10000);
 				LchRMSGaugex100=RchRMSGaugex100= (int)10000;
 			}
 			
-			if(isCalcSignal[2]){
+			if(isCalcSignal[(int)signalType.PEAK]){
 				LchPEAKGaugex100=RchPEAKGaugex100= (int)10000;
 			}
 			
-			if(isCalcSignal[3]){
+			if(isCalcSignal[(int)signalType.VUDB]){
 				FillList(ref LchDBList, ref RchDBList, (int)10000);
 				LchVUDBGaugex100=RchVUDBGaugex100= (int)10000;
 			}
 			
-			if(isCalcSignal[4]){
+			if(isCalcSignal[(int)signalType.RMSDB]){
 				FillList(ref LchRMSDBList, ref RchRMSDBList, (int)10000);
 				LchRMSDBGaugex100=RchRMSDBGaugex100= (int)10000;
 			}
 			
-			if(isCalcSignal[5]){
+			if(isCalcSignal[(int)signalType.PEAKDB]){
 				LchPEAKDBGaugex100=RchPEAKDBGaugex100= (int)10000;
 			}
 		}
@@ -1752,30 +1752,30 @@ namespace VUMeter_for_Windows
 					ReWriteMeter(myVUMode);
 				}else{
 					switch(StrobeReflesh){
-						case 1051:
+						case Construction.DEF_MeterName:
 							ChangeConstMenu();
 							break;
-						case 1174:
+						case Construction.DEF_scaleRate:
 							ReWriteMeter(myVUMode);
 							locateConsDlg();
 							break;
-						case 1173:
+						case Construction.DEF_opacityRate:
 							Opacity = consDlg.opacityRate * 0.01;
 							break;
-						case 1063:
+						case Construction.DEF_responseTime:
 							prcTim_ResponseTime = consDlg.ResponseTime4Timer;
 							break;
-						case 1170:
+						case Construction.DEF_peakThreshold:
 							gaugeLch.Needle1RedZoneStartValue=gaugeRch.Needle1RedZoneStartValue=consDlg.thresholdValue;
 							gaugeLch.Needle2RedZoneStartValue=gaugeRch.Needle2RedZoneStartValue=consDlg.thresholdValue;
 							gaugeLch.Needle1RedZoneEndValue=gaugeRch.Needle1RedZoneEndValue=100.0f;
 							gaugeLch.Needle2RedZoneEndValue=gaugeRch.Needle2RedZoneEndValue=100.0f;
 							ReWriteMeter(myVUMode);
 							break;
-						case 1171:
+						case Construction.DEF_peakHold:
 							prcTim_peakHold4timerInt = consDlg.peakHold4prcTimerInt;
 							break;
-						case 1172:
+						case Construction.DEF_peakDumpingFactor:
 							prcTim_peakDump4timerInt = consDlg.peakDump4prcTimerInt;
 							break;
 						default:
@@ -2229,7 +2229,7 @@ namespace VUMeter_for_Windows
 			switch(keyData & Keys.KeyCode){
 				case Keys.Next:
 					i = Properties.Settings.Default.VUMode+1;
-					if( i >= 13)
+					if( i >= DEF_MaxMenuArray)
 					 i = 0;
 					ChangeMeterMenu(i);
 					ReWriteMeter(i);
@@ -2237,40 +2237,40 @@ namespace VUMeter_for_Windows
 					return(true);
 				case Keys.Prior:
 					i = Properties.Settings.Default.VUMode-1;
-					if( i < 0)i = 12;
+					if( i < 0)i = DEF_MaxMenuArray-1;
 					ChangeMeterMenu(i);
 					ReWriteMeter(i);
 					locateConsDlg();
 					return(true);
 				case Keys.D1:
-					changeAltMenu(3);
+					changeAltMenu(DEF_UserModeBase+0);
 					return(true);
 				case Keys.D2:
-					changeAltMenu(4);
+					changeAltMenu(DEF_UserModeBase+1);
 					return(true);
 				case Keys.D3:
-					changeAltMenu(5);
+					changeAltMenu(DEF_UserModeBase+2);
 					return(true);
 				case Keys.D4:
-					changeAltMenu(6);
+					changeAltMenu(DEF_UserModeBase+3);
 					return(true);
 				case Keys.D5:
-					changeAltMenu(7);
+					changeAltMenu(DEF_UserModeBase+4);
 					return(true);
 				case Keys.D6:
-					changeAltMenu(8);
+					changeAltMenu(DEF_UserModeBase+5);
 					return(true);
 				case Keys.D7:
-					changeAltMenu(9);
+					changeAltMenu(DEF_UserModeBase+6);
 					return(true);
 				case Keys.D8:
-					changeAltMenu(10);
+					changeAltMenu(DEF_UserModeBase+7);
 					return(true);
 				case Keys.D9:
-					changeAltMenu(11);
+					changeAltMenu(DEF_UserModeBase+8);
 					return(true);
 				case Keys.D0:
-					changeAltMenu(12);
+					changeAltMenu(DEF_UserModeBase+9);
 					return(true);
 				case Keys.Left:
 					if( (keyData & Keys.Control) == Keys.Control ){
@@ -2333,17 +2333,17 @@ namespace VUMeter_for_Windows
 
 		private void VUMeterToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			BuiltinMeterSelect(0);
+			BuiltinMeterSelect(DEF_VUMode);
 		}
 
 		private void PeakHoldMeterToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			BuiltinMeterSelect(1);
+			BuiltinMeterSelect(DEF_PLMode);
 		}
 
 		private void DualMeterToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			BuiltinMeterSelect(2);
+			BuiltinMeterSelect(DEF_DualMode);
 		}
 
 		private void UserMeterSelectProc(int arrayNo)
