@@ -156,7 +156,7 @@ namespace VUMeter_for_Windows
 			if(val>0.0){
 				return(val);
 			}
-			return(0.0000099999997473787516);
+			return(0.00001f);
 		}
 		
 		/// <summary>
@@ -1191,7 +1191,7 @@ namespace VUMeter_for_Windows
 
 			if(double.IsInfinity(ldb)){
 				//-∞になった場合
-				return((double)minval);
+				return(minval);
 			}
 			return(ldb);
 		}
@@ -1208,7 +1208,7 @@ namespace VUMeter_for_Windows
 
 			if(double.IsInfinity(ldb)){
 				//-∞になった場合
-				return((double)minval);
+				return(minval);
 			}
 			return(ldb);
 		}
@@ -1394,10 +1394,10 @@ namespace VUMeter_for_Windows
 				}
 			}else{
 				int bk = (value - needlex100)/2;
-				if( (needlex100+bk) < (int)10000){
+				if( (needlex100+bk) < 10000){
 					needlex100 = needlex100 + bk;
 				}else{
-					needlex100 = (int)10000;
+					needlex100 = 10000;
 				}
 			}
 		}
@@ -1412,31 +1412,31 @@ namespace VUMeter_for_Windows
 			prcTim_hit100 = false;
 
 			if(isCalcSignal[(int)signalType.VU]){
-				FillList(ref LchVUList, ref RchVUList, (int)10000);
-				LchVUGaugex100=RchVUGaugex100= (int)10000;
+				FillList(ref LchVUList, ref RchVUList, 10000);
+				LchVUGaugex100=RchVUGaugex100= 10000;
 			}
 			
 			if(isCalcSignal[(int)signalType.RMS]){
-				FillList(ref LchRMSList, ref RchRMSList, (int)10000);
-				LchRMSGaugex100=RchRMSGaugex100= (int)10000;
+				FillList(ref LchRMSList, ref RchRMSList, 10000);
+				LchRMSGaugex100=RchRMSGaugex100= 10000;
 			}
 			
 			if(isCalcSignal[(int)signalType.PEAK]){
-				LchPEAKGaugex100=RchPEAKGaugex100= (int)10000;
+				LchPEAKGaugex100=RchPEAKGaugex100= 10000;
 			}
 			
 			if(isCalcSignal[(int)signalType.VUDB]){
-				FillList(ref LchDBList, ref RchDBList, (int)10000);
-				LchVUDBGaugex100=RchVUDBGaugex100= (int)10000;
+				FillList(ref LchDBList, ref RchDBList, 10000);
+				LchVUDBGaugex100=RchVUDBGaugex100= 10000;
 			}
 			
 			if(isCalcSignal[(int)signalType.RMSDB]){
-				FillList(ref LchRMSDBList, ref RchRMSDBList, (int)10000);
-				LchRMSDBGaugex100=RchRMSDBGaugex100= (int)10000;
+				FillList(ref LchRMSDBList, ref RchRMSDBList, 10000);
+				LchRMSDBGaugex100=RchRMSDBGaugex100= 10000;
 			}
 			
 			if(isCalcSignal[(int)signalType.PEAKDB]){
-				LchPEAKDBGaugex100=RchPEAKDBGaugex100= (int)10000;
+				LchPEAKDBGaugex100=RchPEAKDBGaugex100= 10000;
 			}
 		}
 		
@@ -2116,8 +2116,8 @@ namespace VUMeter_for_Windows
 		private void calcVUDecibelFactor(int vumode)
 		{
 			ConstData curDat = (ConstData)consDlg.AryLst.ClassList[vumode];
-			m_vudoubleMinRange = (double)Math.Pow(10.0, (double)curDat.VUdBMinRange/ (double)DEF_logX20VU);
-			m_vudoubleRange = (double)Math.Pow(10.0, curDat.VUdBMaxRange/ (double)DEF_logX20VU) - (double)Math.Pow(10.0, (double)curDat.VUdBMinRange/ (double)DEF_logX20VU);
+			m_vudoubleMinRange = Math.Pow(10.0, curDat.VUdBMinRange/ DEF_logX20VU);
+			m_vudoubleRange = Math.Pow(10.0, curDat.VUdBMaxRange/ DEF_logX20VU) - Math.Pow(10.0, curDat.VUdBMinRange/ DEF_logX20VU);
 			m_vuMinRange = curDat.VUdBMinRange;
 			m_vuRange = curDat.VUdBMaxRange - curDat.VUdBMinRange;
 		}
@@ -2128,8 +2128,8 @@ namespace VUMeter_for_Windows
 		private void calcPeakDecibelFactor(int vumode)
 		{
 			ConstData curDat = (ConstData)consDlg.AryLst.ClassList[vumode];
-			m_pkdoubleMinRange = (double)Math.Pow(10.0, (double)curDat.PeakdBMinRange/ (double)DEF_logX20Peak);
-			m_pkdoubleRange = (double)Math.Pow(10.0, curDat.PeakdBMaxRange/ (double)DEF_logX20Peak) - (double)Math.Pow(10.0, (double)curDat.PeakdBMinRange/ (double)DEF_logX20Peak);
+			m_pkdoubleMinRange = Math.Pow(10.0, curDat.PeakdBMinRange/ DEF_logX20Peak);
+			m_pkdoubleRange = Math.Pow(10.0, curDat.PeakdBMaxRange/ DEF_logX20Peak) - Math.Pow(10.0, curDat.PeakdBMinRange/ DEF_logX20Peak);
 			m_pkMinRange = curDat.PeakdBMinRange;
 			m_pkRange = curDat.PeakdBMaxRange - curDat.PeakdBMinRange;
 		}
