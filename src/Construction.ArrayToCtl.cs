@@ -67,10 +67,10 @@ namespace VUMeter_for_Windows
             SetCtlIfDrawGaugeNotUse(xcurDat.GaugeinUse);
             //メーターパネル
             if (panelBmpCtl.BackgroundImage != null) panelBmpCtl.BackgroundImage.Dispose();
-            panelBmpCtl.BackgroundImage = new Bitmap(currentBitmapPanel, (int)currentBitmapPanel.Width, (int)currentBitmapPanel.Height);
+            panelBmpCtl.BackgroundImage = new Bitmap(currentBitmapPanel, currentBitmapPanel.Width, currentBitmapPanel.Height);
             // SizePanelX and SizePanelY are rounded half-up. With a rate of 0.5 and a width of
             // 501, they come to (int)(0.5 + 250.5) = 251.
-            ImageShrinkRate = CalcImageShrinkRate((int)currentBitmapPanel.Width, (int)currentBitmapPanel.Height, xcurDat.PanelType);
+            ImageShrinkRate = CalcImageShrinkRate(currentBitmapPanel.Width, currentBitmapPanel.Height, xcurDat.PanelType);
             SizePanelX = (int)(0.5 + currentBitmapPanel.Width * ImageShrinkRate);
             SizePanelY = (int)(0.5 + currentBitmapPanel.Height * ImageShrinkRate);
 
@@ -89,26 +89,26 @@ namespace VUMeter_for_Windows
 
 
             //baseArc start sweep
-            baseArcStartCtl.Value = (int)xcurDat.BaseArcStart;
-            baseArcSweepCtl.Value = (int)xcurDat.BaseArcSweep;
+            baseArcStartCtl.Value = xcurDat.BaseArcStart;
+            baseArcSweepCtl.Value = xcurDat.BaseArcSweep;
             //メーターニードル中心座標
-            needleCenterXCtl.Value = (int)xcurDat.Center_x;
-            needleCenterYCtl.Value = (int)xcurDat.Center_y;
+            needleCenterXCtl.Value = xcurDat.Center_x;
+            needleCenterYCtl.Value = xcurDat.Center_y;
             //Rch種々データオフセット設定
-            peakLEDXRchOfsCtl.Value = (int)xcurDat.PeakLevelInd_xRchOfs;
-            peakLEDYRchOfsCtl.Value = (int)xcurDat.PeakLevelInd_yRchOfs;
-            baseArcStartRchOfsCtl.Value = (int)xcurDat.BaseArcStartRchOfs;
-            baseArcSweepRchOfsCtl.Value = (int)xcurDat.BaseArcSweepRchOfs;
-            needleCenterXRchOfsCtl.Value = (int)xcurDat.Center_xRchOfs;
-            needleCenterYRchOfsCtl.Value = (int)xcurDat.Center_yRchOfs;
+            peakLEDXRchOfsCtl.Value = xcurDat.PeakLevelInd_xRchOfs;
+            peakLEDYRchOfsCtl.Value = xcurDat.PeakLevelInd_yRchOfs;
+            baseArcStartRchOfsCtl.Value = xcurDat.BaseArcStartRchOfs;
+            baseArcSweepRchOfsCtl.Value = xcurDat.BaseArcSweepRchOfs;
+            needleCenterXRchOfsCtl.Value = xcurDat.Center_xRchOfs;
+            needleCenterYRchOfsCtl.Value = xcurDat.Center_yRchOfs;
 
             // These two lines write the same values as lines 84-85 a second time.
-            peakLEDXRchOfsCtl.Value = (int)xcurDat.PeakLevelInd_xRchOfs;
-            peakLEDYRchOfsCtl.Value = (int)xcurDat.PeakLevelInd_yRchOfs;
+            peakLEDXRchOfsCtl.Value = xcurDat.PeakLevelInd_xRchOfs;
+            peakLEDYRchOfsCtl.Value = xcurDat.PeakLevelInd_yRchOfs;
 
             //ﾆｰﾄﾞﾙ半径
-            needle1RadiusCtl.Value = (int)xcurDat.Needle1Radius;
-            needle2RadiusCtl.Value = (int)xcurDat.Needle2Radius;
+            needle1RadiusCtl.Value = xcurDat.Needle1Radius;
+            needle2RadiusCtl.Value = xcurDat.Needle2Radius;
             // Needle Algorithm 初期設定
             cBoxNeedle1AlgCtl.SelectedIndex = getAlgIndex(xcurDat.Needle1Algorithm);
             cBoxNeedle2AlgCtl.SelectedIndex = getAlgIndex(xcurDat.Needle2Algorithm);
@@ -125,8 +125,8 @@ namespace VUMeter_for_Windows
             Needle1RedZoneColorCtl.BackColor = xcurDat.Gauge1RedZoneColor;
             Needle2RedZoneColorCtl.BackColor = xcurDat.Gauge2RedZoneColor;
             //ﾆｰﾄﾞﾙ線幅wight
-            needle1WidthCtl.Value = (int)xcurDat.Needle1Width;
-            needle2WidthCtl.Value = (int)xcurDat.Needle2Width;
+            needle1WidthCtl.Value = xcurDat.Needle1Width;
+            needle2WidthCtl.Value = xcurDat.Needle2Width;
             //ﾆｰﾄﾞﾙの形
             needle1TypeCtl.SelectedIndex = NeedleTypeEnum2Index(xcurDat.Needle1Type);
             nUDNeedle1OmitRateCtl.Enabled = isEnableOmitRate(PanelNo, xcurDat.Needle1Type);
@@ -140,9 +140,9 @@ namespace VUMeter_for_Windows
             cBoxpeakLEDAlgCtl.SelectedIndex = getAlgIndex(xcurDat.LEDAlgorithm);
 
             peakLEDTypeCtl.SelectedIndex = xcurDat.PeakLevelIndType;
-            peakLEDXCtl.Value = (int)xcurDat.PeakLevelInd_x;
-            peakLEDYCtl.Value = (int)xcurDat.PeakLevelInd_y;
-            peakLEDSizeCtl.Value = (int)xcurDat.PeakLevelInd_size;
+            peakLEDXCtl.Value = xcurDat.PeakLevelInd_x;
+            peakLEDYCtl.Value = xcurDat.PeakLevelInd_y;
+            peakLEDSizeCtl.Value = xcurDat.PeakLevelInd_size;
             //ピークインジケータ色
             peakLEDONcolorCtl.BackColor = xcurDat.PeakIndicatorOnColor;
             peakLEDOFFcolorCtl.BackColor = xcurDat.PeakIndicatorOffColor;
@@ -153,10 +153,10 @@ namespace VUMeter_for_Windows
             nUDNeedle1OmitRateCtl.Value = xcurDat.Needle1OmitRate;
             nUDNeedle2OmitRateCtl.Value = xcurDat.Needle2OmitRate;
             //ｹｰｽ透明度
-            panelCaseRateCtl.Value = (int)xcurDat.panelCaseRate;
+            panelCaseRateCtl.Value = xcurDat.panelCaseRate;
             //レスポンス時間
             nUDResponseTimeCtl.Value = xcurDat.sampleCount;
-            nUDWebSampleCntCtl.Value = (int)xcurDat.WebSampleCount;
+            nUDWebSampleCntCtl.Value = xcurDat.WebSampleCount;
             // This pushes the sample count into CWebClient as well as the control, so it takes
             // effect beyond the form.
             CWebClient.WebSampleCount = xcurDat.WebSampleCount;
@@ -179,14 +179,14 @@ namespace VUMeter_for_Windows
             {
                 // The 15 divisor looks like a timer tick length. For example, a peakHold of 80
                 // gives 80 / 15 = 5 ticks with integer division.
-                peakHold4prcTimerInt = (int)xcurDat.peakHold / 15;
+                peakHold4prcTimerInt = xcurDat.peakHold / 15;
                 tbarpeakHoldCtl.Value = xcurDat.peakHold;
                 tboxpeakHoldCtl.Text = xcurDat.peakHold.ToString();
             }
             catch (Exception)
             {
                 //正常時は発生しない古いバージョンの異常ケースへの対応
-                xcurDat.peakHold = (int)80;
+                xcurDat.peakHold = 80;
 
                 peakHold4prcTimerInt = xcurDat.peakHold / 15;
                 tbarpeakHoldCtl.Value = xcurDat.peakHold;
@@ -203,13 +203,13 @@ namespace VUMeter_for_Windows
             nudLevelOffsetCtl.Value = (decimal)xcurDat.dBLevelOffset;
 
             VUdBMaxRange = xcurDat.VUdBMaxRange;
-            nudVUDBRangeMaxCtl.Value = (decimal)xcurDat.VUdBMaxRange;
+            nudVUDBRangeMaxCtl.Value = xcurDat.VUdBMaxRange;
             VUdBMinRange = xcurDat.VUdBMinRange;
-            nudVUDBRangeMinCtl.Value = (decimal)xcurDat.VUdBMinRange;
+            nudVUDBRangeMinCtl.Value = xcurDat.VUdBMinRange;
             PeakdBMaxRange = xcurDat.PeakdBMaxRange;
-            nudPeakRangeMaxCtl.Value = (decimal)xcurDat.PeakdBMaxRange;
+            nudPeakRangeMaxCtl.Value = xcurDat.PeakdBMaxRange;
             PeakdBMinRange = xcurDat.PeakdBMinRange;
-            nudPeakRangeMinCtl.Value = (decimal)xcurDat.PeakdBMinRange;
+            nudPeakRangeMinCtl.Value = xcurDat.PeakdBMinRange;
 
             //ScaleNumbersRotation
             ScaleNumbersRotation = xcurDat.ScaleNumbersAngle;
@@ -226,7 +226,7 @@ namespace VUMeter_for_Windows
                 tboxSelectFontCtl.Text = xcurDat.GaugeFont.Name + "," + xcurDat.GaugeFont.Size.ToString() + "," + xcurDat.GaugeFont.Style.ToString();
             }
             //ScaleNumbersRotation
-            ScaleNumbersAngleCtl.Value = (int)xcurDat.ScaleNumbersAngle;
+            ScaleNumbersAngleCtl.Value = xcurDat.ScaleNumbersAngle;
             ScaleNumbersRotation = xcurDat.ScaleNumbersAngle;
             cBoxTextFlagCtl.SelectedIndex = (int)xcurDat.LevelTextSign;
             Needle1GaugeColorCtl.BackColor = xcurDat.Gauge1Color;
@@ -244,11 +244,11 @@ namespace VUMeter_for_Windows
             // The URL is pushed to the shared web client as soon as a panel is shown, before the
             // user edits anything.
             Form1.cWebClient.SvrURL = ServerURLCtl.Text; //初期値を設定しておく
-            HTTPDelayUpDCtl.Value = (decimal)xcurDat.ServerDelay;
+            HTTPDelayUpDCtl.Value = xcurDat.ServerDelay;
             ServerDelay = xcurDat.ServerDelay;
             setWebFrameCount();
             
-            nUDWebSampleCntCtl.Value = (decimal)xcurDat.WebSampleCount;
+            nUDWebSampleCntCtl.Value = xcurDat.WebSampleCount;
             WebSampleCount = xcurDat.WebSampleCount;
             setWebSampleCount();
 

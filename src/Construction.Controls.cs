@@ -130,7 +130,7 @@ namespace VUMeter_for_Windows
 		    ConstData curDat = (ConstData)AryLst.ClassList[meterSelectCtl.SelectedIndex];
 			curDat.peakHold = tbarpeakHoldCtl.Value;
 			//15ms周期の換算値を事前にカウントしておく
-			peakHold4prcTimerInt = (int)(curDat.peakHold / 15);
+			peakHold4prcTimerInt = curDat.peakHold / 15;
 			procStrobe(DEF_peakHold, true);
 		}
 
@@ -140,7 +140,7 @@ namespace VUMeter_for_Windows
 		    ConstData curDat = (ConstData)AryLst.ClassList[meterSelectCtl.SelectedIndex];
 			curDat.peakRelease = tbarDumpingFactorCtl.Value;
 			//15ms周期の換算値を事前にカウントしておく
-			peakDump4prcTimerInt = (int)(tbarDumpingFactorCtl.Value * 15 / 10);
+			peakDump4prcTimerInt = tbarDumpingFactorCtl.Value * 15 / 10;
 			procStrobe(DEF_peakDumpingFactor, true);
 		}
 
@@ -237,7 +237,7 @@ namespace VUMeter_for_Windows
 		    ConstData curDat = (ConstData)AryLst.ClassList[meterSelectCtl.SelectedIndex];
 			curDat.sampleCount = (int)this.nUDResponseTimeCtl.Value;
 			// Response time converted to 15 ms periods. For example, 150 becomes 10.
-			ResponseTime4Timer = (int)(curDat.sampleCount / 15);
+			ResponseTime4Timer = curDat.sampleCount / 15;
 			procStrobe(DEF_responseTime, true);
 		}
 
@@ -831,9 +831,9 @@ namespace VUMeter_for_Windows
 			//必要になるイメージ縮小率算出
 			ImageShrinkRate = CalcImageShrinkRate(currentBitmapPanel.Width, currentBitmapPanel.Height, curDat.PanelType);
 			//題材図面のX方向縮小サイズ算出
-			SizePanelX = (int)(0.5 + (float)currentBitmapPanel.Width * ImageShrinkRate);
+			SizePanelX = (int)(0.5 + currentBitmapPanel.Width * ImageShrinkRate);
 			//題材図面のY方向縮小サイズ算出
-			SizePanelY = (int)(0.5 + (float)currentBitmapPanel.Height * ImageShrinkRate);
+			SizePanelY = (int)(0.5 + currentBitmapPanel.Height * ImageShrinkRate);
 			//補間位置のリセット
 			ResetApxIdx();
 			procStrobe(DEF_PanelTypeCtl, true);

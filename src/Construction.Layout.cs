@@ -207,9 +207,9 @@ namespace VUMeter_for_Windows
                 // panel, which matches the 180-degree arc shift.
                 xcurDat.Center_x = GetSymmetryPos(xcurDat.Center_x, currentBitmapPanel.Width);
                 xcurDat.Center_y = GetSymmetryPos(xcurDat.Center_y, currentBitmapPanel.Height);
-                baseArcStartCtl.Value = (int)xcurDat.BaseArcStart;
-                needleCenterXCtl.Value = (int)xcurDat.Center_x;
-                needleCenterYCtl.Value = (int)xcurDat.Center_y;
+                baseArcStartCtl.Value = xcurDat.BaseArcStart;
+                needleCenterXCtl.Value = xcurDat.Center_x;
+                needleCenterYCtl.Value = xcurDat.Center_y;
             }
             xcurDat.RotateDirectionRch = toRotateDirPatternEnumRch(cBoxCWCCWCtl.SelectedIndex);
 
@@ -245,8 +245,8 @@ namespace VUMeter_for_Windows
             cBoxCWCCWCtl.SelectedIndex = ApxTbl[m_ApxIx].Dir;
 
             //パネルサイズ変更 メーターパネル（背景幅）の処理 useBuiltIn
-            float x0 = (float)((double)currentBitmapPanel.Width * ApxTbl[m_ApxIx].CenterXrate);
-            float y0 = (float)((double)currentBitmapPanel.Height * ApxTbl[m_ApxIx].CenterYrate);
+            float x0 = (float)(currentBitmapPanel.Width * ApxTbl[m_ApxIx].CenterXrate);
+            float y0 = (float)(currentBitmapPanel.Height * ApxTbl[m_ApxIx].CenterYrate);
             int temp = 1;
             switch (ApxTbl[m_ApxIx].BaseARC)
             {
@@ -254,24 +254,24 @@ namespace VUMeter_for_Windows
                 default:
                     // The radius is 80% of the span divided by √2, so a 90-degree arc fits
                     // diagonally. For example, x0 = 200 gives (int)(160 / 1.414) = 113.
-                    temp = (int)((double)(x0 * 0.8) / Math.Sqrt(2));
+                    temp = (int)(x0 * 0.8 / Math.Sqrt(2));
                     needleCenterXCtl.Value = (int)(x0 / 2);//この構文で左下隅付近に設定
                     needleCenterYCtl.Value = (int)(y0 * 0.8 - temp);
                     break;
                 case 135:
-                    temp = (int)((double)(y0 * 0.8) / Math.Sqrt(2));
+                    temp = (int)(y0 * 0.8 / Math.Sqrt(2));
                     needleCenterXCtl.Value = (int)(x0 * 0.2 + temp);//左上隅付近
-                    needleCenterYCtl.Value = (int)((float)y0 / 2);
+                    needleCenterYCtl.Value = (int)(y0 / 2);
                     break;
                 case 225:
-                    temp = (int)((double)(x0 * 0.8) / Math.Sqrt(2));
+                    temp = (int)(x0 * 0.8 / Math.Sqrt(2));
                     needleCenterXCtl.Value = (int)(x0 / 2);
-                    needleCenterYCtl.Value = (int)((float)y0 * 0.2 + temp);//右上隅付近
+                    needleCenterYCtl.Value = (int)(y0 * 0.2 + temp);//右上隅付近
                     break;
                 case 315:
-                    temp = (int)((double)(y0 * 0.8) / Math.Sqrt(2));
-                    needleCenterXCtl.Value = (int)((float)x0 * 0.8 - temp);//右下隅付近
-                    needleCenterYCtl.Value = (int)((float)y0 / 2);
+                    temp = (int)(y0 * 0.8 / Math.Sqrt(2));
+                    needleCenterXCtl.Value = (int)(x0 * 0.8 - temp);//右下隅付近
+                    needleCenterYCtl.Value = (int)(y0 / 2);
                     break;
             }
             // A tiny panel can compute a radius of 0; this clamp keeps it at least 1.
@@ -292,13 +292,13 @@ namespace VUMeter_for_Windows
             xcurDat.BaseArcStart = (int)baseArcStartCtl.Value;
 
             //↓LED座標
-            peakLEDXCtl.Value = (int)(ApxTbl[m_ApxIx].LEDX * (float)x0);
+            peakLEDXCtl.Value = (int)(ApxTbl[m_ApxIx].LEDX * x0);
             xcurDat.PeakLevelInd_x = (int)peakLEDXCtl.Value;
-            peakLEDYCtl.Value = (int)(ApxTbl[m_ApxIx].LEDY * (float)y0);
+            peakLEDYCtl.Value = (int)(ApxTbl[m_ApxIx].LEDY * y0);
             xcurDat.PeakLevelInd_y = (int)peakLEDYCtl.Value;
 
-            baseArcSweepCtl.Value = (int)90;//３パターンとも90°
-            xcurDat.BaseArcSweep = (int)90;
+            baseArcSweepCtl.Value = 90;//３パターンとも90°
+            xcurDat.BaseArcSweep = 90;
 
 
             //針使用の針頭表示
@@ -310,15 +310,15 @@ namespace VUMeter_for_Windows
 
             nUDResponseTimeCtl.Value = DEF_ResponseTimeDefault;
             //ﾆｰﾄﾞﾙの形
-            needle1TypeCtl.SelectedIndex = (int)0;
-            needle2TypeCtl.SelectedIndex = (int)0;
+            needle1TypeCtl.SelectedIndex = 0;
+            needle2TypeCtl.SelectedIndex = 0;
 
             //LED
             peakLEDInUseCkCtl.CheckState = CheckState.Checked;
 
             peakLEDTypeCtl.SelectedIndex = 0;//defaultは四角形
 
-            peakLEDSizeCtl.Value = (int)12;
+            peakLEDSizeCtl.Value = 12;
 
             //ピークインジケータ色
             peakLEDONcolorCtl.BackColor = DEF_LEDOnColorDefault;
@@ -359,7 +359,7 @@ namespace VUMeter_for_Windows
             }
 
             //Launch delay over write
-            HTTPDelayUpDCtl.Value = (decimal)120;
+            HTTPDelayUpDCtl.Value = 120;
             // webフレーム比
             ServerDelay = 120;
             setWebFrameCount();
@@ -489,16 +489,16 @@ namespace VUMeter_for_Windows
                         // Bmp holds the file open until it is disposed after the copies below; the
                         // copies do not.
                         Bitmap Bmp = new Bitmap(defaultPanelPath);
-                        int rWidth = (int)Bmp.Width;
-                        int rHeight = (int)Bmp.Height;
+                        int rWidth = Bmp.Width;
+                        int rHeight = Bmp.Height;
                         curDat.BitmapPanel = new Bitmap(Bmp, rWidth, rHeight);
 
                         currentBitmapPanel = new Bitmap(Bmp, rWidth, rHeight);
 
                         if (panelBmpCtl.BackgroundImage != null) panelBmpCtl.BackgroundImage.Dispose();
-                        panelBmpCtl.BackgroundImage = new Bitmap(Bmp, (int)rWidth, (int)rHeight);
+                        panelBmpCtl.BackgroundImage = new Bitmap(Bmp, rWidth, rHeight);
                         Bmp.Dispose();
-                        ImageShrinkRate = CalcImageShrinkRate((int)rWidth, (int)rHeight, curDat.PanelType);
+                        ImageShrinkRate = CalcImageShrinkRate(rWidth, rHeight, curDat.PanelType);
                         SizePanelX = (int)(0.5 + rWidth * ImageShrinkRate);
                         SizePanelY = (int)(0.5 + rHeight * ImageShrinkRate);
 
@@ -595,7 +595,7 @@ namespace VUMeter_for_Windows
                 writeCons2VUConsFile();
             }
             //縮小した時のパネルサイズを作成する。
-            ImageShrinkRate = CalcImageShrinkRate((int)currentBitmapPanel.Width, (int)currentBitmapPanel.Height, curDat.PanelType);
+            ImageShrinkRate = CalcImageShrinkRate(currentBitmapPanel.Width, currentBitmapPanel.Height, curDat.PanelType);
             SizePanelX = (int)(0.5 + currentBitmapPanel.Width * ImageShrinkRate);
             SizePanelY = (int)(0.5 + currentBitmapPanel.Height * ImageShrinkRate);
             
