@@ -55,10 +55,8 @@ namespace VUMeter_for_Windows
             }
             SetCtlIfDrawGaugeNotUse(xcurDat.GaugeinUse);
 
-            int mode = DEF_gaugeInUseCkCtl;
-
             //v1.37 intSendModeBit に頼らない strobe　全部の切り替えは頻繁にしない方がよいので
-            procStrobe(mode, true);
+            procStrobe(DEF_gaugeInUseCkCtl, true);
         }
         /// <summary> IDXｲﾝﾃﾞｯｸｽの
         ///  
@@ -197,9 +195,9 @@ namespace VUMeter_for_Windows
         {
             int PanelNo = meterSelectCtl.SelectedIndex;
             var xcurDat = (ConstData)AryLst.ClassList[PanelNo];
-            var temp = xcurDat.RotateDirection;
+            var oldDirection = xcurDat.RotateDirection;
             xcurDat.RotateDirection = toRotateDirPatternEnumLch(cBoxCWCCWCtl.SelectedIndex);
-            if (xcurDat.RotateDirection != temp)
+            if (xcurDat.RotateDirection != oldDirection)
             {
                 //左右表示交換した場合
                 xcurDat.BaseArcStart = GetSymmetryAngle(xcurDat.BaseArcStart);
@@ -247,43 +245,43 @@ namespace VUMeter_for_Windows
             //パネルサイズ変更 メーターパネル（背景幅）の処理 useBuiltIn
             float x0 = (float)(currentBitmapPanel.Width * ApxTbl[m_ApxIx].CenterXrate);
             float y0 = (float)(currentBitmapPanel.Height * ApxTbl[m_ApxIx].CenterYrate);
-            int temp = 1;
+            int radius = 1;
             switch (ApxTbl[m_ApxIx].BaseARC)
             {
                 case 45:
                 default:
                     // The radius is 80% of the span divided by √2, so a 90-degree arc fits
                     // diagonally. For example, x0 = 200 gives (int)(160 / 1.414) = 113.
-                    temp = (int)(x0 * 0.8 / Math.Sqrt(2));
+                    radius = (int)(x0 * 0.8 / Math.Sqrt(2));
                     needleCenterXCtl.Value = (int)(x0 / 2);//この構文で左下隅付近に設定
-                    needleCenterYCtl.Value = (int)(y0 * 0.8 - temp);
+                    needleCenterYCtl.Value = (int)(y0 * 0.8 - radius);
                     break;
                 case 135:
-                    temp = (int)(y0 * 0.8 / Math.Sqrt(2));
-                    needleCenterXCtl.Value = (int)(x0 * 0.2 + temp);//左上隅付近
+                    radius = (int)(y0 * 0.8 / Math.Sqrt(2));
+                    needleCenterXCtl.Value = (int)(x0 * 0.2 + radius);//左上隅付近
                     needleCenterYCtl.Value = (int)(y0 / 2);
                     break;
                 case 225:
-                    temp = (int)(x0 * 0.8 / Math.Sqrt(2));
+                    radius = (int)(x0 * 0.8 / Math.Sqrt(2));
                     needleCenterXCtl.Value = (int)(x0 / 2);
-                    needleCenterYCtl.Value = (int)(y0 * 0.2 + temp);//右上隅付近
+                    needleCenterYCtl.Value = (int)(y0 * 0.2 + radius);//右上隅付近
                     break;
                 case 315:
-                    temp = (int)(y0 * 0.8 / Math.Sqrt(2));
-                    needleCenterXCtl.Value = (int)(x0 * 0.8 - temp);//右下隅付近
+                    radius = (int)(y0 * 0.8 / Math.Sqrt(2));
+                    needleCenterXCtl.Value = (int)(x0 * 0.8 - radius);//右下隅付近
                     needleCenterYCtl.Value = (int)(y0 / 2);
                     break;
             }
             // A tiny panel can compute a radius of 0; this clamp keeps it at least 1.
-            if (temp < 1)
+            if (radius < 1)
             {
-                temp = 1;//最低は1の設定にする
+                radius = 1;//最低は1の設定にする
             }
             // Each value is read back from the control, so the stored value is whatever the
             // NumericUpDown accepted.
-            needle1RadiusCtl.Value = temp;
+            needle1RadiusCtl.Value = radius;
             xcurDat.Needle1Radius = (int)needle1RadiusCtl.Value;
-            needle2RadiusCtl.Value = temp;
+            needle2RadiusCtl.Value = radius;
             xcurDat.Needle2Radius = (int)needle2RadiusCtl.Value;
 
             xcurDat.Center_x = (int)needleCenterXCtl.Value;
@@ -417,8 +415,7 @@ namespace VUMeter_for_Windows
             }
 
             //v1.37 intSendModeBit に頼らない strobe　全部の切り替えは頻繁にしない方がよいので
-            int lclPanelNo = DEF_initApproximate;  // 
-            procStrobe(lclPanelNo, true);
+            procStrobe(DEF_initApproximate, true);
 
             return;
         }
