@@ -133,8 +133,7 @@ namespace VUMeter_for_Windows
 		{
 			// Every handler edits the ConstData of the meter picked in meterSelectCtl, so a meter
 			// must be selected before any of these controls change.
-			int tmp_indx = meterSelectCtl.SelectedIndex;
-			ConstData cdata = (ConstData)AryLst.ClassList[tmp_indx];
+			ConstData cdata = (ConstData)AryLst.ClassList[meterSelectCtl.SelectedIndex];
 			
 			// Both the stored offset and the control are zeroed. Setting a control's Value can
 			// raise its ValueChanged handler, which writes the same zero back into cdata.
@@ -165,8 +164,7 @@ namespace VUMeter_for_Windows
 
 		private void baseArcStartRchOfsCtl_ValueChanged(object sender, System.EventArgs e)
 		{
-			int tmp_indx = meterSelectCtl.SelectedIndex;
-			ConstData cdata = (ConstData)AryLst.ClassList[tmp_indx];
+			ConstData cdata = (ConstData)AryLst.ClassList[meterSelectCtl.SelectedIndex];
 			int tmpval = (int)baseArcStartRchOfsCtl.Value;
 			// Wraps the value like an angle so it stays within -179..180: 181 becomes -179 and
 			// -180 becomes 180. Writing Value back raises ValueChanged again, and that nested call
@@ -181,8 +179,7 @@ namespace VUMeter_for_Windows
 
 		private void baseArcSweepRchOfsCtl_ValueChanged(object sender, System.EventArgs e)
 		{
-			int tmp_indx = meterSelectCtl.SelectedIndex;
-			ConstData cdata = (ConstData)AryLst.ClassList[tmp_indx];
+			ConstData cdata = (ConstData)AryLst.ClassList[meterSelectCtl.SelectedIndex];
 			int tmpval = (int)baseArcSweepRchOfsCtl.Value;
 			// Same -179..180 wrap as the start offset, so stepping past either end continues from
 			// the other end.
@@ -196,16 +193,14 @@ namespace VUMeter_for_Windows
 
 		private void needleCenterXRchCtl_ValueChanged(object sender, System.EventArgs e)
 		{
-			int tmp_indx = meterSelectCtl.SelectedIndex;
-			ConstData cdata = (ConstData)AryLst.ClassList[tmp_indx];
+			ConstData cdata = (ConstData)AryLst.ClassList[meterSelectCtl.SelectedIndex];
 			cdata.Center_xRchOfs = (int)needleCenterXRchOfsCtl.Value;
 			procStrobe(DEF_needleCenterXRchCtl, true);
 		}
 
 		private void needleCenterYRchCtl_ValueChanged(object sender, System.EventArgs e)
 		{
-			int tmp_indx = meterSelectCtl.SelectedIndex;
-			ConstData cdata = (ConstData)AryLst.ClassList[tmp_indx];
+			ConstData cdata = (ConstData)AryLst.ClassList[meterSelectCtl.SelectedIndex];
 			cdata.Center_yRchOfs = (int)needleCenterYRchOfsCtl.Value;
 			procStrobe(DEF_needleCenterYRchCtl, true);
 		}
@@ -340,8 +335,7 @@ namespace VUMeter_for_Windows
 		/// </summary>
 		private void ScaleNumbersAngleCtl_ValueChanged(object sender, System.EventArgs e)
 		{
-			int tmp_indx = meterSelectCtl.SelectedIndex;
-			ConstData cdata = (ConstData)AryLst.ClassList[tmp_indx];
+			ConstData cdata = (ConstData)AryLst.ClassList[meterSelectCtl.SelectedIndex];
 			int tmpval = (int)ScaleNumbersAngleCtl.Value;
 			if( tmpval > 360 )
 				ScaleNumbersAngleCtl.Value = (tmpval = 0);
@@ -353,16 +347,14 @@ namespace VUMeter_for_Windows
 		
 		private void peakLEDXRchOfsCtl_ValueChanged(object sender, System.EventArgs e)
 		{
-			int tmp_indx = meterSelectCtl.SelectedIndex;
-			ConstData cdata = (ConstData)AryLst.ClassList[tmp_indx];
+			ConstData cdata = (ConstData)AryLst.ClassList[meterSelectCtl.SelectedIndex];
 			cdata.PeakLevelInd_xRchOfs = (int)peakLEDXRchOfsCtl.Value;
 			procStrobe(DEF_peakLEDXRchCtl, true);
 		}
 		
 		private void peakLEDYRchOfsCtl_ValueChanged(object sender, System.EventArgs e)
 		{
-			int tmp_indx = meterSelectCtl.SelectedIndex;
-			ConstData cdata = (ConstData)AryLst.ClassList[tmp_indx];
+			ConstData cdata = (ConstData)AryLst.ClassList[meterSelectCtl.SelectedIndex];
 			cdata.PeakLevelInd_yRchOfs = (int)peakLEDYRchOfsCtl.Value;
 			procStrobe(DEF_peakLEDYRchCtl, true);
 		}
@@ -372,8 +364,7 @@ namespace VUMeter_for_Windows
 		/// </summary>
 		private void cBoxSignalSrcCtl_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			int tmp_indx = meterSelectCtl.SelectedIndex;
-			ConstData cdata = (ConstData)AryLst.ClassList[tmp_indx];
+			ConstData cdata = (ConstData)AryLst.ClassList[meterSelectCtl.SelectedIndex];
 			
 			cdata.SignalSelect = toSignalSelectEnum(cBoxSignalSrcCtl.SelectedIndex);
 			// The typed URL is applied only when the web source is chosen and the URL passes the
@@ -399,8 +390,7 @@ namespace VUMeter_for_Windows
 		
 		private void cBoxTextFlagCtl_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			int tmp_indx = meterSelectCtl.SelectedIndex;
-			ConstData cdata = (ConstData)AryLst.ClassList[tmp_indx];
+			ConstData cdata = (ConstData)AryLst.ClassList[meterSelectCtl.SelectedIndex];
 			
 			cdata.LevelTextSign = toLevelTextSignSelectEnum(cBoxTextFlagCtl.SelectedIndex);
 			procStrobe(DEF_LevelTextSignCtl, true);
@@ -440,8 +430,7 @@ namespace VUMeter_for_Windows
 		
 		private void ServerURLCtl_Leave(object sender, System.EventArgs e)
 		{
-			int tmp_indx = meterSelectCtl.SelectedIndex;
-			ConstData cdata = (ConstData)AryLst.ClassList[tmp_indx];
+			ConstData cdata = (ConstData)AryLst.ClassList[meterSelectCtl.SelectedIndex];
 			// An invalid address leaves the stored URL, the web client and the readiness state
 			// unchanged; only the message is shown.
 			if( iscorrctURI(ServerURLCtl.Text) == true ){
@@ -457,8 +446,7 @@ namespace VUMeter_for_Windows
 		
 		private void HTTPDelayUpDCtl_ValueChanged(object sender, System.EventArgs e)
 		{
-			int tmp_indx = meterSelectCtl.SelectedIndex;
-			ConstData cdata = (ConstData)AryLst.ClassList[tmp_indx];
+			ConstData cdata = (ConstData)AryLst.ClassList[meterSelectCtl.SelectedIndex];
 			// The per-meter value and the form field are both set before setWebFrameCount runs, so
 			// that call sees the new delay.
 			cdata.ServerDelay = (int)HTTPDelayUpDCtl.Value;
@@ -469,8 +457,7 @@ namespace VUMeter_for_Windows
 		
 		private void nUDWebSampleCntCtl_ValueChanged(object sender, System.EventArgs e)
 		{
-			int tmp_indx = meterSelectCtl.SelectedIndex;
-			ConstData cdata = (ConstData)AryLst.ClassList[tmp_indx];
+			ConstData cdata = (ConstData)AryLst.ClassList[meterSelectCtl.SelectedIndex];
 			// Both copies are updated before setWebSampleCount so it works from the new count.
 			cdata.WebSampleCount = (int)nUDWebSampleCntCtl.Value;
 			WebSampleCount = (int)nUDWebSampleCntCtl.Value;
