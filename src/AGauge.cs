@@ -2814,15 +2814,15 @@ namespace VUMeter_for_Windows
             // steps. The defaults give 11 ticks, -100 to 400, each 27° apart.
             for (; hepos <= m_MaxminusMinValue; )
             {
-            	float num = m_MinValue+hepos;
+            	float labelValue = m_MinValue+hepos;
                 // For CCW the label becomes 100 − value, mirroring a 0..100 scale, e.g. the tick
                 // at 30% is labelled 70. Tick positions themselves are not mirrored.
                 if (RotateDirection == RotateDirectionEnum.CCW)
                 {
-                    num *= -1;
-                    num += 100;
+                    labelValue *= -1;
+                    labelValue += 100;
                 }
-                number = num.ToString( m_ScaleNumbersFormat );
+                number = labelValue.ToString( m_ScaleNumbersFormat );
                 ggr.ResetTransform();
                 //Calc the size of the string.
                 stringSize = ggr.MeasureString(number, MygaugeFont, -1, StringFormat.GenericTypographic);
@@ -2971,7 +2971,7 @@ namespace VUMeter_for_Windows
                 vInUseColor = l_ScaleNumbersColor;
             	// Labels at or above the red-zone start take the zone colour, compared after the
             	// CCW mirroring. A start of 100 or more turns this colouring off.
-            	if(num >= l_RedZoneStart && l_RedZoneStart < 100)
+            	if(labelValue >= l_RedZoneStart && l_RedZoneStart < 100)
                 	vInUseColor = l_RedZoneColor;
                                  
                     using (SolidBrush textBrush = new SolidBrush(vInUseColor))

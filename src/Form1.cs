@@ -619,8 +619,8 @@ namespace VUMeter_for_Windows
 
 			float myRatio;
 			// The scale rate is given in percent. For example, 150 becomes a ratio of 1.5.
-			float ImageShirnk = 0.01f;//100ratio
-			myRatio=consDlg.scaleRate*ImageShirnk;
+			float PercentRatio = 0.01f;//100ratio
+			myRatio=consDlg.scaleRate*PercentRatio;
 			gaugeLch.ScaleRate=myRatio;
 			gaugeRch.ScaleRate=myRatio;
 		
@@ -733,7 +733,7 @@ namespace VUMeter_for_Windows
 			
 				bool isUsingNeedle1 = false;
 				bool isUsingNeedle2 = false;
-				int Needle1RedZone2N = 0;
+				int NoMatchRedZone2N = 0;
 				if( curDat.Needle1Use ){
 					if( curDat.Needle1Algorithm == curDat.LEDAlgorithm ){
 						isUsingNeedle1 = true;
@@ -748,15 +748,15 @@ namespace VUMeter_for_Windows
 				// needle in use (1 or 2), or 0 if none.
 				if( !isUsingNeedle1 && !isUsingNeedle2 ){
 					if(curDat.Needle1Use){
-						Needle1RedZone2N=1;
+						NoMatchRedZone2N=1;
 					}else if(curDat.Needle2Use){
-						Needle1RedZone2N=2;
+						NoMatchRedZone2N=2;
 					}
 				}
 				gaugeLch.Needle1RedZoneEnabled=gaugeRch.Needle1RedZoneEnabled=isUsingNeedle1;	
 				gaugeLch.Needle2RedZoneEnabled=gaugeRch.Needle2RedZoneEnabled=isUsingNeedle2;	
 
-				gaugeLch.NoMatchRedZone2NeedleN=gaugeRch.NoMatchRedZone2NeedleN=Needle1RedZone2N;
+				gaugeLch.NoMatchRedZone2NeedleN=gaugeRch.NoMatchRedZone2NeedleN=NoMatchRedZone2N;
 				
 				float MyAutoNeedle1RedZoneStartValue	= consDlg.thresholdValue;
 				float MyAutoNeedle2RedZoneStartValue	= consDlg.thresholdValue;
