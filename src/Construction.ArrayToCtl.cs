@@ -102,7 +102,8 @@ namespace VUMeter_for_Windows
             needleCenterXRchOfsCtl.Value = xcurDat.Center_xRchOfs;
             needleCenterYRchOfsCtl.Value = xcurDat.Center_yRchOfs;
 
-            // These two lines write the same values as lines 84-85 a second time.
+            // These two lines write the same values as the first two R-ch offset lines above a
+            // second time.
             peakLEDXRchOfsCtl.Value = xcurDat.PeakLevelInd_xRchOfs;
             peakLEDYRchOfsCtl.Value = xcurDat.PeakLevelInd_yRchOfs;
 
